@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using Excellence.Framework.Database;
+
+namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
+{
+    /// <summary>
+    /// Summary description for CXuNiZuGuanLians.
+    /// </summary>
+    public class CXuNiZuGuanLians
+    {
+        private string strCurFuWuQiBiaoShi = "";
+
+        public CXuNiZuGuanLians()
+        {
+            strCurFuWuQiBiaoShi = "PRITATO_JALDADOR";
+        }
+
+
+
+        #region GetJieDianBiaoShis 获得指定组节点关联的人员节点标识串
+        /// <summary>
+        /// 获得指定组节点关联的人员节点标识串，以逗号分隔
+        /// </summary>
+        /// <param name="asZuJieDianBiaoShi"></param>
+        /// <returns></returns>
+        public string GetJieDianBiaoShis(string asZuJieDianBiaoShi)
+        {
+            string lsJieDianBiaoShis = "";
+
+            string sql = "Select RenYuanJieDianBiaoShi From DW_XuNiZuGuanLian Where ZuJieDianBiaoShi={1} ";
+            sql = string.Format(sql,"DW_XuNiZuGuanLian", asZuJieDianBiaoShi);
+            DataSet cols = CDBBase.ExecuteDataSet(sql, "DW_XuNiZuGuanLian", strCurFuWuQiBiaoShi);
+            if (cols!= null && cols.Tables[0].Rows.Count>0)
+            {
+                for (int i = 0; i < cols.Tables[0].Rows.Count;i++)
+                {
+                    if (cols.Tables[0].Rows[i]["RenYuanJieDianBiaoShi"] != System.DBNull.Value && cols.Tables[0].Rows[i]["RenYuanJieDianBiaoShi"].ToString() != "")
+                    {
+                        if (lsJieDianBiaoShis == "")
+                        {
+                            lsJieDianBiaoShis = cols.Tables[0].Rows[i]["RenYuanJieDianBiaoShi"].ToString();
+                        }
+                        else
+                        {
+                            lsJieDianBiaoShis = lsJieDianBiaoShis + "," + cols.Tables[0].Rows[i]["RenYuanJieDianBiaoShi"].ToString();
+                        }
+                    }
+                }
+            }
+            return lsJieDianBiaoShis;
+        }//end GetJieDianBiaoShis
+
+
+        #endregion
+
+        #region DeleteXuNiZuJieDianGuanLian 删除虚拟组节点关联
+        /// <summary>
+        /// 删除虚拟组节点关联
+        /// </summary>
+        /// <param name="asZuJieDianBiaoShi"></param>
+        /// <returns></returns>
+        public string DeleteData(string asZuJieDianBiaoShi)
+        {
+            CDBBase lDB = new CDBBase(strCurFuWuQiBiaoShi);
+
+            try
+            {
+                string lsSql = "";
+                if (asZuJieDianBiaoShi == "") return "传入的不是有效的节点标识串！";
+                lDB.DataAccessManage.Open();
+                lDB.DataAccessManage.BeginTransaction();
+
+                //删除机构分类
+                lsSql = "DELETE DW_JiGouFenLei WHERE JieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ")";
+                lDB.DataAccessManage.ExecuteNonQuery(lsSql);
+
+
+                //删除关联
+                lsSql = "DELETE DW_XuNiZuGuanLian WHERE ZuJieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ")";
+                lDB.DataAccessManage.ExecuteNonQuery(lsSql);
+                lDB.DataAccessManage.CommitTransaction();
+                lDB.DataAccessManage.Close();
+                lDB.Clear();
+                lDB = null;
+            }
+            catch (Exception e)
+            {
+                lDB.DataAccessManage.RollBackTransaction();
+                lDB.DataAccessManage.Close();
+                lDB.Clear();
+                lDB = null;
+                return e.Message;
+            }
+            return "";
+        }//end DeleteXuNiZuJieDianGuanLian
+        #endregion
+
+
+        public string DeleteDatas(string asZuJieDianBiaoShi, string asRenYuanJieDianBiaoShi) //人员节点标识
+        {
+            CDBBase lDB = new CDBBase(strCurFuWuQiBiaoShi);
+
+            try
+            {
+                string lsSql = "";
+
+                lDB.DataAccessManage.Open();
+                lDB.DataAccessManage.BeginTransaction();
+
+                //删除关联
+                lsSql = "DELETE FROM DW_XuNiZuGuanLian  WHERE ZuJieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ") And RenYuanJieDianBiaoShi in (" + asRenYuanJieDianBiaoShi + ")";
+                lDB.DataAccessManage.ExecuteNonQuery(lsSql);
+                lDB.DataAccessManage.CommitTransaction();
+                lDB.DataAccessManage.Close();
+                lDB.Clear();
+                lDB = null;
+            }
+            catch (Exception e)
+            {
+                lDB.DataAccessManage.RollBackTransaction();
+                lDB.DataAccessManage.Close();
+                lDB.Clear();
+                lDB = null;
+                return e.Message;
+            }
+            return "";
+        }//end DeleteDatas
+
+
+    }
+}
