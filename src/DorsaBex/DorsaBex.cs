@@ -79,7 +79,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi {
 				String strSQL = "";
 				_cols = new PRITATO.Command.Collection.Cols ();
 				_ds = new System.Data.DataSet ();
-				strSQL = "select HangBiaoShi,JiLuLeiXing,JieDianBiaoShi,BiaoShi,MingCheng,MingChengBiaoTi,CiXu,YiJiDanWeiBiaoShi,ErJiDanWeiBiaoShi,SanJiDanWeiBiaoShi,SiJiDanWeiBiaoShi,WuJiDanWeiBiaoShi,LiuJiDanWeiBiaoShi,ZuBiaoShi,YiJiDanWeiJieDianBiaoShi,ErJiDanWeiJieDianBiaoShi,SanJiDanWeiJieDianBiaoShi,SiJiDanWeiJieDianBiaoShi,WuJiDanWeiJieDianBiaoShi,LiuJiDanWeiJieDianBiaoShi,ZuJieDianBiaoShi,JieDianJiBie,JieDianZhuangTai,XianShi,ZaiLiZhiZhuangTai,BeiYongZiFu,BeiYongZi,BanBenHao,YuanXiTongDaiMa,DanWeiDuiZhaoMa,JianCheng,DanHanHao,DaZongHao,LiJuanBiaoShi,XFDanWeiMa,YeWuRenYuan,WenJianGuiDaiMa,XianShiQuanXian,LianJieDiZhi,MuBiaoYeMian1,XianShiZhuYe1,JieDianBiaoShi1,JieDianBiaoShi2,JieDianBiaoShi3,MingCheng1,MingCheng2,MingCheng3,IsLingDao1,IsLingDao2,IsLingDao3,WaiDanWeiXianShi,ZhuGangWeiBiaoZhi,ZhiWu,ZhuangTai,QianMingXinXi,siyouzuyonghubiaoshi From DW_JiGouFenLei";
+				strSQL = "select HangBiaoShi,JiLuLeiXing,KuangJiaBiaoShi,JieDianBiaoShi,BiaoShi,MingCheng,MingChengBiaoTi,CiXu,YiJiDanWeiBiaoShi,ErJiDanWeiBiaoShi,SanJiDanWeiBiaoShi,SiJiDanWeiBiaoShi,WuJiDanWeiBiaoShi,LiuJiDanWeiBiaoShi,ZuBiaoShi,YiJiDanWeiJieDianBiaoShi,ErJiDanWeiJieDianBiaoShi,SanJiDanWeiJieDianBiaoShi,SiJiDanWeiJieDianBiaoShi,WuJiDanWeiJieDianBiaoShi,LiuJiDanWeiJieDianBiaoShi,ZuJieDianBiaoShi,JieDianJiBie,JieDianZhuangTai,XianShi,ZaiLiZhiZhuangTai,BeiYongZiFu,BeiYongZi,BanBenHao,YuanXiTongDaiMa,DanWeiDuiZhaoMa,JianCheng,DanHanHao,DaZongHao,LiJuanBiaoShi,XFDanWeiMa,YeWuRenYuan,WenJianGuiDaiMa,XianShiQuanXian,LianJieDiZhi,MuBiaoYeMian1,XianShiZhuYe1,JieDianBiaoShi1,JieDianBiaoShi2,JieDianBiaoShi3,MingCheng1,MingCheng2,MingCheng3,IsLingDao1,IsLingDao2,IsLingDao3,WaiDanWeiXianShi,ZhuGangWeiBiaoZhi,ZhiWu,ZhuangTai,QianMingXinXi,siyouzuyonghubiaoshi From DW_JiGouFenLei";
 				if (asFilter != "")
 					strSQL = strSQL + " Where " + asFilter;
 				if (asSort != "")
@@ -117,7 +117,6 @@ namespace PRITATO.JALDADOR.Manager {
 	using System.Data.SqlClient;
 	using System.Data.OleDb;
 	using PRITATO.DataAccess.util;
-	using PRITATO.DataAccess.generic;
 	using PRITATO.DataAccess;
 
 	public class CDBBase {

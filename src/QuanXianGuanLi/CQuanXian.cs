@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 
-using Excellence.Common.Database;
 
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {

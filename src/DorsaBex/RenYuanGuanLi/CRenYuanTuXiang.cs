@@ -3,7 +3,6 @@ using System.Data;
 using System.Web;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using PRITATO.CPSJ.DataAccess;
 
 namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 {
@@ -321,7 +320,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 return "该行标识不存在！";
             DataSet dstCheck = null;
             string strSQL = " SELECT HangBiaoShi,GuanLianBiaoShi,GuanLianLeiXing,WenDangDaXiao,WenDangLeiXing,YongHuLeiXing,WenDangNeiRong,WenDangNeiRongBiaoShi,WenDangRiQi,BanBenHao,BeiYongZi,BeiYongZiFu,JiLuShiJian,WenJianMing,BiaoTi FROM DW_RenYuanTuXiang WHERE GuanLianBiaoShi=" + lngCheckBiaoShi.ToString() + " Order By HangBiaoShi ";
-            PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
             myDBObj.DataAccessManage.Open();
             dstCheck = myDBObj.DataAccessManage.ExecuteDataset(strSQL, "DW_RenYuanTuXiang");
             myDBObj.DataAccessManage.Close();
@@ -388,7 +387,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 return "该行标识不存在！";
             DataSet dstCheck = null;
             string strSQL = " SELECT HangBiaoShi,GuanLianBiaoShi,GuanLianLeiXing,WenDangDaXiao,WenDangLeiXing,YongHuLeiXing,WenDangNeiRong,WenDangNeiRongBiaoShi,WenDangRiQi,BanBenHao,BeiYongZi,BeiYongZiFu,JiLuShiJian,WenJianMing,BiaoTi FROM DW_RenYuanTuXiang WHERE HangBiaoShi=" + this.lngHangBiaoShi.ToString() + " Order By HangBiaoShi ";
-            PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
             myDBObj.DataAccessManage.Open();
             dstCheck = myDBObj.DataAccessManage.ExecuteDataset(strSQL, "DW_RenYuanTuXiang");
             myDBObj.DataAccessManage.Close();
@@ -508,7 +507,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             //如果不存在键值
             if (this.lngHangBiaoShi == -1)
             {
-                PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+                PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
                 this.lngHangBiaoShi = myDBObj.GetMaxHangBiaoShi("DW_RenYuanTuXiang");
                 myDBObj.DataAccessManage.Close();
                 myDBObj.Clear();
@@ -765,7 +764,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 {
                     strSQL = "SELECT HangBiaoShi,GuanLianBiaoShi,GuanLianLeiXing,WenDangDaXiao,WenDangLeiXing,YongHuLeiXing,WenDangNeiRong,WenDangNeiRongBiaoShi,WenDangRiQi,BanBenHao,BeiYongZi,BeiYongZiFu,JiLuShiJian,WenJianMing,BiaoTi FROM DW_RenYuanTuXiang WHERE HangBiaoShi=" + this.lngHangBiaoShi.ToString();
                 }
-                PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+                PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
                 myDBObj.DataAccessManage.Open();
                 dstCheck = myDBObj.DataAccessManage.ExecuteDataset(strSQL, "DW_RenYuanTuXiang");
                 DataRow dr = null;
@@ -823,7 +822,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 		///              <param name="asHangBiaoShi">:row data to be deleted</param>
         public string DeleteData(string asHangBiaoShi)
         {
-            PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
             try
             {
                 string strSQL = "";
@@ -857,7 +856,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
         /// </summary>
         public string DeleteDataByBiaoShi(string asGuanLianBiaoShi)
         {
-            PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
             try
             {
                 string strSQL = "";
@@ -893,7 +892,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 		///              <param name="HangBiaoShis">:rows data to be deleted</param>
         public string DeleteDatas(string HangBiaoShis)
         {
-            PRITATO.DataAccess.CDBBase myDBObj = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase myDBObj = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi);
             try
             {
                 string strSQL = "";

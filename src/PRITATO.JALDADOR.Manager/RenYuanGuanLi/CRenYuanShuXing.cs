@@ -2,7 +2,6 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 {
 	using System;
 	using System.Data;
-	using PRITATO.Command.SysCollection;
 	using Excellence.Framework.Database;
 
 	/// <summary>

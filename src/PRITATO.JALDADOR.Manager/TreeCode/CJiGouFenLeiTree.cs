@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows;
 using System.Web ;
 
-using PRITATO.KaiFaPingTai.FormPlat.Manager;
 
 namespace PRITATO.JALDADOR.Manager.TreeCode
 {

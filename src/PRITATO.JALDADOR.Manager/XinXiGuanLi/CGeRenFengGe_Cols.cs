@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using PRITATO.Command.SysCollection;
 namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 {
 public class CGeRenFengGe

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using PRITATO.Command.SysCollection;
 using PRITATO.DataAccess;
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {

@@ -1,5 +1,4 @@
 using System;
-using PRITATO.Command.SysCollection;
 namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 {
 	/// <summary>

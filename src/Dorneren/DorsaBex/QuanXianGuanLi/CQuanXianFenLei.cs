@@ -272,7 +272,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 			DataRow QuanXianFenLeiRow = null;
 
 			string  QuanXianFenLeiLinShiSQL = " SELECT HangBiaoShi,BiaoShi,YiJiFenLeiBiaoShi,ErJiFenLeiBiaoShi,SanJiFenLeiBiaoShi,SiJiFenLeiBiaoShi,WuJiFenLeiBiaoShi,LiuJiFenLeiBiaoShi,JiLuLeiXing,CiXu,FenLeiDaiMa,FenLeiBiaoShi,MingCheng,XinXiLeiXing,XinXiKuoZhan,BanBenHao,BeiYongZiFu,BeiYongZi,XianShi,XianShiQuanXian,QianMingXinXi FROM G_QuanXianFenLei WHERE HangBiaoShi="+lngHangBiaoShi.ToString()+" Order By HangBiaoShi ";
-			PRITATO.DataAccess.CDBBase QuanXianFenLeiDBBase = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi );
+			PRITATO.JALDADOR.Manager.CDBBase QuanXianFenLeiDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi );
 			QuanXianFenLeiDBBase.DataAccessManage.Open();
 			QuanXianFenLeiSet = QuanXianFenLeiDBBase.DataAccessManage.ExecuteDataset(QuanXianFenLeiLinShiSQL,"G_QuanXianFenLei") ;
 			QuanXianFenLeiDBBase.DataAccessManage.Close();
@@ -619,10 +619,10 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 			string insertsql1="";
 			string strLinshi="";
 
-			PRITATO.DataAccess.CDBBase DBBase;
+			PRITATO.JALDADOR.Manager.CDBBase DBBase;
 			if( lngHangBiaoShi ==-1 )
 			{
-				DBBase = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi );
+				DBBase = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi );
 				lngHangBiaoShi = DBBase.GetMaxHangBiaoShi("G_QuanXianFenLei");
 				DBBase.DataAccessManage.Close();
 				DBBase.Clear();
@@ -944,7 +944,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 				{
 					UsageLinshiSql = @"SELECT HangBiaoShi,BiaoShi,YiJiFenLeiBiaoShi,ErJiFenLeiBiaoShi,SanJiFenLeiBiaoShi,SiJiFenLeiBiaoShi,WuJiFenLeiBiaoShi,LiuJiFenLeiBiaoShi,JiLuLeiXing,CiXu,FenLeiDaiMa,FenLeiBiaoShi,MingCheng,XinXiLeiXing,XinXiKuoZhan,BanBenHao,BeiYongZiFu,BeiYongZi,XianShi,XianShiQuanXian,QianMingXinXi FROM G_QuanXianFenLei WHERE HangBiaoShi="+lngHangBiaoShi.ToString() ;
 				}
-				PRITATO.DataAccess.CDBBase UsageDBBase = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi );
+				PRITATO.JALDADOR.Manager.CDBBase UsageDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi );
 				UsageDBBase.DataAccessManage.Open();
 				UsageDataSet = UsageDBBase.DataAccessManage.ExecuteDataset( UsageLinshiSql,"G_QuanXianFenLei") ;
 				DataRow UsageRow = null ;
@@ -1041,7 +1041,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 		/// </summary>
 		public string DeleteData( string asHangBiaoShi	)
 		{
-			PRITATO.DataAccess.CDBBase dataBaseServerDBBase = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi );
+			PRITATO.JALDADOR.Manager.CDBBase dataBaseServerDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi );
 			try
 			{
 				string  dataBaseServerUsageLinshiSql="";
@@ -1073,7 +1073,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 		/// </summary>
 		public string DeleteDatas( string HangBiaoShis	)
 		{
-			PRITATO.DataAccess.CDBBase dataBaseServerDBBase = new PRITATO.DataAccess.CDBBase(strCurFuWuQiBiaoShi );
+			PRITATO.JALDADOR.Manager.CDBBase dataBaseServerDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strCurFuWuQiBiaoShi );
 			try
 			{
 				string  dataBaseServerUsageLinshiSql="";

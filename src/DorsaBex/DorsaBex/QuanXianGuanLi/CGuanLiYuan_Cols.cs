@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Security;
 using PRITATO.Command.Collection;
-using PRITATO.KaiFaPingTai.FormPlat.DataWork;
 
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {

@@ -6,9 +6,7 @@ using System.Data.OleDb;
 using System.Security;
 using PRITATO.JALDADOR.Manager.Common;
 using PRITATO.Command;
-using PRITATO.MiMaFuWu.Client.TokenSecurity.Common;
 using PRITATO.MiMaFuWu.Client.DataEnc;
-using PRITATO.KaiFaPingTai.FormPlat.DataWork;
 
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {

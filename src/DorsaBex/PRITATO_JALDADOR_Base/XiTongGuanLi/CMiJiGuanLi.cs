@@ -2,7 +2,6 @@ using System;
 using System.Data; 
 
 
-using PRITATO.Command.SysCollection;
 using PRITATO.DataAccess;
 
 

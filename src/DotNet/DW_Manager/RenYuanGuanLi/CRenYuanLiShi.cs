@@ -6,7 +6,6 @@
 #endregion
 using System;
 using System.Data;
-using PRITATO.Command.SysCollection;
 using PRITATO.DataAccess;
 using Excellence.Framework.Database;
 

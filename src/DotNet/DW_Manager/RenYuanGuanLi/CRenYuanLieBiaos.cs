@@ -4,7 +4,6 @@
 //完成日期：2012年02月12日-1
 #endregion
 using System;
-using PRITATO.Command.SysCollection;
 using PRITATO.DataAccess;
 using Excellence.Framework.Database;
 

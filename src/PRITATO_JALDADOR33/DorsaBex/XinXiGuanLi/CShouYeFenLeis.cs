@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections;
-using PRITATO_Command_SysCollection;
-using PRITATO_DataAccess;
 namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 {
     public class CShouYeFenLeis

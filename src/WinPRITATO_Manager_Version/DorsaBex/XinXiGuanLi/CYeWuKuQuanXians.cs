@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using PRITATO.Excellence.Framework.Database;
 using System.Collections;
 
 

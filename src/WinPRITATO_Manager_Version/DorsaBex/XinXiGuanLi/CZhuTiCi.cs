@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using PRITATO.Excellence.Framework.Database;
 
 namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 {

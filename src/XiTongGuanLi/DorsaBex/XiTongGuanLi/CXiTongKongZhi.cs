@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using PRITATO_Command_SysCollection;
 
 namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
 {
@@ -145,7 +144,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
                            + " FROM G_XiTongKongZhi"
                            + " WHERE HangBiaoShi=" + lngHangBiaoShi.ToString()
                            + " Order By HangBiaoShi ";
-            PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase(strFuWuQiBiaoShi);
+            PRITATO.JALDADOR.Manager.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strFuWuQiBiaoShi);
             lCDBBase.DataAccessManage.Open();
             ds = lCDBBase.DataAccessManage.ExecuteDataset(lReader, "G_XiTongKongZhi");
             lCDBBase.DataAccessManage.Close();
@@ -465,7 +464,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
                              + " FROM G_XiTongKongZhi"
                              + " WHERE HangBiaoShi=" + lngHangBiaoShi.ToString() ;
               }
-              PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase(strFuWuQiBiaoShi);
+              PRITATO.JALDADOR.Manager.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strFuWuQiBiaoShi);
               lCDBBase.DataAccessManage.Open();
               ds = lCDBBase.DataAccessManage.ExecuteDataset(lReader, "G_XiTongKongZhi");
               DataRow Row = null;
@@ -515,7 +514,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
         /// <param name="asHangBiaoShi">行标识</param>
         public string DeleteData(string asHangBiaoShi)
         {
-          PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase(strFuWuQiBiaoShi);
+          PRITATO.JALDADOR.Manager.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strFuWuQiBiaoShi);
             try                   
             {
                 string lReader = "";            
@@ -554,7 +553,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
         /// <returns></returns>
         public string DeleteDatas(string HangBiaoShis)
         {
-          PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.XiTongGuanLi.CDBBase(strFuWuQiBiaoShi);
+          PRITATO.JALDADOR.Manager.CDBBase lCDBBase = new PRITATO.JALDADOR.Manager.CDBBase(strFuWuQiBiaoShi);
             try
             {
                 string lReader = "";

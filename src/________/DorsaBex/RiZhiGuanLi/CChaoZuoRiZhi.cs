@@ -3,7 +3,6 @@ using System.Data;
 using System.Security.Cryptography;
 
 
-using PRITATO.Command.SysCollection;
 using PRITATO.DataAccess;
 
 namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Web;
 using PRITATO.DataAccess;
-using PRITATO.Command_SysCollection;
 
 namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
 {

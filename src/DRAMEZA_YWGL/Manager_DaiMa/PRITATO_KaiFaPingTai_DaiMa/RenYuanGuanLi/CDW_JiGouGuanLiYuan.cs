@@ -4,9 +4,7 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Web;
 using System.Globalization;
-using MiMaFuWu_Client_DataEnc;
 
-using PRITATO_Command_SysCollection;
 namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 {
 	/// <summary>

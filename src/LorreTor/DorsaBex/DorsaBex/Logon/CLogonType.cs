@@ -1,7 +1,4 @@
 using System.Data.SqlClient;
-using PRITATO.Command.SysCollection;
-using PRITATO.DataAccess.ADO_Net;
-using PRITATO.KaiFaPingTai.FormPlat.DataWork;
 
 namespace PRITATO.JALDADOR.Manager.Logon
 {

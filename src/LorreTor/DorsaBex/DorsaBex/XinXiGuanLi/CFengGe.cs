@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using PRITATO.Command.SysCollection;
-using PRITATO.DataAccess.ADO_Net;
-using PRITATO.KaiFaPingTai.FormPlat.DataWork;
 namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 {
 	#region 风格信息 类文件

@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using PRITATO.MiMaFuWu.Client;
 using PRITATO.DataAccess;
-using PRITATO.WorkFlowSpace;
-using PRITATO.JALDADOR.WebService.Web;
 using PRITATO.JALDADOR.Manager.XinXiGuanLi;
-using PRITATO.JALDADOR.Manager.ZhiDuGuanLi;
 
 
 #region 用户对象

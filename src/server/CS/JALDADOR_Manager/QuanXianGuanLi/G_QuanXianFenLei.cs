@@ -4,8 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using PRITATO.Command.Collection;
-using PRITATO.Command.ObjectManager;
-using PRITATO.MiMaFuWu.BD.Declaration;
 
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using PRITATO.Command.Collection;
-using PRITATO.Command.ObjectManager;
 
 namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using PRITATO.DataAccess.DBAccess;
 using System.Data.SqlClient;
 
 namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi

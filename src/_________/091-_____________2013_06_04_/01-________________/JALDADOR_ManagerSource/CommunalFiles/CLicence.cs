@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using Excellence.Framework.Database;
 using Excellence.Framework.Config;
 
-using Ex_Licence;
 
 namespace PRITATO.JALDADOR.Manager.Common
 {
