@@ -199,7 +199,6 @@ namespace PRITATO.JALDADOR.Manager.Logon
                 else
                 {
                     strOutputError = oMingMa.strTagOut;
-                    RecLogonLog(false);
                 }
                 return false;
             }
@@ -221,7 +220,6 @@ namespace PRITATO.JALDADOR.Manager.Logon
                 }
             }
                 
-            RecLogonLog(true);
             return true;
         }
 
