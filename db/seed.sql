@@ -1,9 +1,11 @@
 -- The rows a new installation needs for its first login: the administrator account "admin", initial password
 -- "admin123" (name and password stored encrypted by the MMB cipher), its person record, its organisation unit
 -- and node, and its system administrator row. The key counters start past these rows.
-INSERT INTO DW_JiGouFenLei (HangBiaoShi,JiLuLeiXing,KuangJiaBiaoShi,JieDianBiaoShi,BiaoShi,MingCheng,MingChengBiaoTi,CiXu,YiJiDanWeiBiaoShi,YiJiDanWeiJieDianBiaoShi,JieDianJiBie,XianShi,ZaiLiZhiZhuangTai,ZhuGangWeiBiaoZhi,MiJi)
-VALUES (1,0,1,1,1,'JALDADOR','',1,1,1,1,1,1,0,0),
-       (2,2,1,2,2,'系统管理员','',1,1,1,2,1,1,1,0);
+INSERT INTO DW_JiGouFenLei (HangBiaoShi,JiLuLeiXing,KuangJiaBiaoShi,JieDianBiaoShi,BiaoShi,MingCheng,MingChengBiaoTi,CiXu,YiJiDanWeiBiaoShi,YiJiDanWeiJieDianBiaoShi,
+  ErJiDanWeiBiaoShi,SanJiDanWeiBiaoShi,SiJiDanWeiBiaoShi,WuJiDanWeiBiaoShi,LiuJiDanWeiBiaoShi,ZuBiaoShi,ErJiDanWeiJieDianBiaoShi,SanJiDanWeiJieDianBiaoShi,
+  SiJiDanWeiJieDianBiaoShi,WuJiDanWeiJieDianBiaoShi,LiuJiDanWeiJieDianBiaoShi,ZuJieDianBiaoShi,JieDianJiBie,XianShi,ZaiLiZhiZhuangTai,ZhuGangWeiBiaoZhi,MiJi)
+VALUES (1,0,-1,1,1,'JALDADOR','',1,1,1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,1,1,1,0,0),
+       (2,2,-1,2,2,'系统管理员','',1,1,1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,2,2,1,1,1,0);
 INSERT INTO DW_RenYuanLieBiao (HangBiaoShi,BiaoShi,RenYuanMingCheng,ZaiLiZhiZhuangTai,RenYuanZhuangTai,SuoShuJiGouBiaoShi)
 VALUES (2,2,'系统管理员',1,1,1);
 INSERT INTO DW_MiMa (HangBiaoShi,BiaoShi,YongHuMingCheng,DengLuDaiMa,DengLuBieCheng,DengLuJianCheng,YongHuMiMa,KaiShiRiQi,JieShuRiQi,DengCuoCiShu,DengLuFangShi,ShengXiao)

@@ -9,13 +9,13 @@ namespace PRITATO.KaiFaPingTai.RightModel {
 	public class CSysRight {
 		public static int [] GetDeptGroupUserBiaoShi (long userBiaoShi) {
 			List<int> ids = new List<int> { (int)userBiaoShi };
-			string sql = "select YiJiDanWeiBiaoShi,ErJiDanWeiBiaoShi,SanJiDanWeiBiaoShi,SiJiDanWeiBiaoShi,WuJiDanWeiBiaoShi,LiuJiDanWeiBiaoShi,0 from DW_JiGouFenLei where BiaoShi=" + userBiaoShi
-				+ " union all select ZuBiaoShi,0,0,0,0,0,0 from DW_XuNiZuGuanLian where RenYuanBiaoShi=" + userBiaoShi;
+			string sql = "select YiJiDanWeiBiaoShi,ErJiDanWeiBiaoShi,SanJiDanWeiBiaoShi,SiJiDanWeiBiaoShi,WuJiDanWeiBiaoShi,LiuJiDanWeiBiaoShi,-1 from DW_JiGouFenLei where BiaoShi=" + userBiaoShi
+				+ " union all select ZuBiaoShi,-1,-1,-1,-1,-1,-1 from DW_XuNiZuGuanLian where RenYuanBiaoShi=" + userBiaoShi;
 			using (DataAccessUtility db = new DataAccessUtility ("PRITATO_JALDADOR"))
 				foreach (DataRow row in db.ExecuteDataTable (sql).Rows)
 					foreach (object value in row.ItemArray) {
-						int id = value == DBNull.Value ? 0 : Convert.ToInt32 (value);
-						if (id != 0 && !ids.Contains (id))
+						int id = value == DBNull.Value ? -1 : Convert.ToInt32 (value);
+						if (id > 0 && !ids.Contains (id))
 							ids.Add (id);
 					}
 			return ids.ToArray ();

@@ -67,7 +67,13 @@ namespace PRITATO.DataAccess {
 			MySqlCommand cmd = new MySqlCommand (Translate (sql), _conn, _tran);
 			if (parameters != null)
 				foreach (QueryParameter p in parameters)
-					cmd.Parameters.Add (new MySqlParameter (p.Name, p.Value ?? DBNull.Value) { DbType = p.DbType });
+					{
+					MySqlParameter parameter = cmd.Parameters.AddWithValue (p.Name, p.Value ?? DBNull.Value);
+					if (p.DbType != DbType.Object)
+						parameter.DbType = p.DbType;
+				}
+			if (cmd.Parameters.Count > 0)
+				cmd.Prepare ();  // values go in binary form: the text form escapes bytes with backslashes
 			return cmd;
 		}
 

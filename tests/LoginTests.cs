@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
-using PRITATO.JALDADOR.Manager;
 using Xunit;
 
 // Hosts the site's own web/Login.aspx in-process (System.Web.Hosting) and posts the login form to it.
@@ -50,12 +49,8 @@ public class LoginTests {
 		return LoginHost.Get ().Post ("Login.aspx", form);
 	}
 
-	static string Scalar (string sql) {
-		return CDBBase.ExecuteDataSet (sql, "PRITATO_JALDADOR").Tables [0].Rows [0] [0].ToString ();
-	}
-
 	static string LogCount (int zhuangTai) {
-		return Scalar ("select count(*) from G_DengLuRiZhi where DengLuMingCheng='admin' and ZhuangTai=" + zhuangTai);
+		return Db.Scalar ("select count(*) from G_DengLuRiZhi where DengLuMingCheng='admin' and ZhuangTai=" + zhuangTai);
 	}
 
 	[Fact]
@@ -68,25 +63,25 @@ public class LoginTests {
 
 	[Fact]
 	public void WrongPasswordIsRefusedLoggedOnceAndCountedOnce () {
-		CDBBase.ExecuteNonQuery ("update DW_MiMa set DengCuoCiShu=0 where BiaoShi=2", "PRITATO_JALDADOR");
+		Db.Exec ("update DW_MiMa set DengCuoCiShu=0 where BiaoShi=2");
 		int before = int.Parse (LogCount (1));
 		Assert.Contains ("密码不正确", LogOn ("admin", "wrong-password", "1"));
 		Assert.Equal ((before + 1).ToString (), LogCount (1));
-		Assert.Equal ("1", Scalar ("select DengCuoCiShu from DW_MiMa where BiaoShi=2"));
+		Assert.Equal ("1", Db.Scalar ("select DengCuoCiShu from DW_MiMa where BiaoShi=2"));
 		LogOn ("admin", "admin123", "1");
-		Assert.Equal ("0", Scalar ("select DengCuoCiShu from DW_MiMa where BiaoShi=2"));
+		Assert.Equal ("0", Db.Scalar ("select DengCuoCiShu from DW_MiMa where BiaoShi=2"));
 	}
 
 	[Fact]
 	public void LoginRulesRefuse () {
 		Assert.Contains ("用户登陆名称不能为空。", LogOn ("", "admin123", "1"));
 		Assert.Contains ("该帐号只能以明码登录，或与管理员联系。", LogOn ("admin", "admin123", "2"));
-		CDBBase.ExecuteNonQuery ("update DW_MiMa set DengCuoCiShu=6 where BiaoShi=2", "PRITATO_JALDADOR");
+		Db.Exec ("update DW_MiMa set DengCuoCiShu=6 where BiaoShi=2");
 		try {
 			Assert.Contains ("密码错误过多，该帐号暂时禁止使用。", LogOn ("admin", "admin123", "1"));
 		}
 		finally {
-			CDBBase.ExecuteNonQuery ("update DW_MiMa set DengCuoCiShu=0 where BiaoShi=2", "PRITATO_JALDADOR");
+			Db.Exec ("update DW_MiMa set DengCuoCiShu=0 where BiaoShi=2");
 		}
 	}
 }
