@@ -5,7 +5,7 @@ using Xunit;
 // J6-J11: organisation register, nodes, tree, frameworks, virtual groups, unit administrators.
 public class OrganisationTests {
 	// A node: type 0 unit, 2 person; levels are the node ids of the units above it and itself, -1 below.
-	static CJiGouFenLei Node (long jiLuLeiXing, long jieDian, long biaoShi, string mingCheng, long yiJi, long erJi = -1, long kuangJia = -1) {
+	internal static CJiGouFenLei Node (long jiLuLeiXing, long jieDian, long biaoShi, string mingCheng, long yiJi, long erJi = -1, long kuangJia = -1) {
 		CJiGouFenLei node = new CJiGouFenLei (Db.S);
 		node.NewData ();
 		node.JiLuLeiXing = jiLuLeiXing;

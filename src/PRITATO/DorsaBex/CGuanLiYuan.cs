@@ -248,7 +248,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 					}
 					if (objDataRow["JiLuQianMing"] != System.DBNull.Value && objDataRow["JiLuQianMing"].ToString() != "")
 					{
-                        strJiLuQianMing = objDataRow["JiLuQianMing"].ToString();
+                        strJiLuQianMing = System.Text.Encoding.UTF8.GetString((byte[])objDataRow["JiLuQianMing"]);
 					}
 					if (objDataRow["QianMingXinXi"] != System.DBNull.Value && objDataRow["QianMingXinXi"].ToString() != "")
 					{
@@ -311,7 +311,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 					}
 					if (tmpRow["JiLuQianMing"] != System.DBNull.Value && tmpRow["JiLuQianMing"].ToString() != "")
 					{
-                        strJiLuQianMing = tmpRow["JiLuQianMing"].ToString();
+                        strJiLuQianMing = System.Text.Encoding.UTF8.GetString((byte[])tmpRow["JiLuQianMing"]);
 					}
 					if (tmpRow["QianMingXinXi"] != System.DBNull.Value && tmpRow["QianMingXinXi"].ToString() != "")
 					{
@@ -587,7 +587,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
                 //删除指数
                 objDataRow["ShanChuZhiShu"] = this.lngShanChuZhiShu.ToString();
                 //记录签名
-                objDataRow["JiLuQianMing"] = this.strJiLuQianMing.ToString();
+                objDataRow["JiLuQianMing"] = System.Text.Encoding.UTF8.GetBytes(this.strJiLuQianMing);
                 //签名信息
                 objDataRow["QianMingXinXi"] = this.strQianMingXinXi.ToString();
                 //备用字

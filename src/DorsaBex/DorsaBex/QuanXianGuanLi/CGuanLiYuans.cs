@@ -343,7 +343,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
             SumFieldsChange sfc = new SumFieldsChange();
             byte[] bt = new byte[1];
 
-            string sqlw = "select * from DW_GuanLiYuan where BiaoShi=" + ToSqlNumber(asUserBiaoShi);
+            string sqlw = "select * from DW_GuanLiYuan where BiaoShi=" + ToSqlNumber(userid);
 
             DataSet _dsw = CDBBase.ExecuteDataSet(sqlw, "DW_GuanLiYuan",strCurFuWuQiBiaoShi);
 
@@ -457,7 +457,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
             SumFieldsChange sfc = new SumFieldsChange();
             byte[] bt = new byte[1];
 
-            string sqlw = "select * from DW_GuanLiYuan where BiaoShi=" + ToSqlNumber(asUserBiaoShi);
+            string sqlw = "select * from DW_GuanLiYuan where BiaoShi=" + ToSqlNumber(userid);
 
             DataSet _dsw = CDBBase.ExecuteDataSet(sqlw, "DW_GuanLiYuan",strCurFuWuQiBiaoShi);
 
