@@ -66,8 +66,7 @@ namespace PRITATO.DataAccess {
 			Open ();
 			MySqlCommand cmd = new MySqlCommand (Translate (sql), _conn, _tran);
 			if (parameters != null)
-				foreach (QueryParameter p in parameters)
-					{
+				foreach (QueryParameter p in parameters) {
 					MySqlParameter parameter = cmd.Parameters.AddWithValue (p.Name, p.Value ?? DBNull.Value);
 					if (p.DbType != DbType.Object)
 						parameter.DbType = p.DbType;
