@@ -6,7 +6,7 @@ using Xunit;
 
 // J12-J14, J21, J22: system administrators, permission categories and grants, secrecy levels, system switches.
 public class AdministrationTests {
-	static CQuanXianFenLei FenLei (string mingCheng, long pare = -1, long jiLuLeiXing = 0) {
+	internal static CQuanXianFenLei FenLei (string mingCheng, long pare = -1, long jiLuLeiXing = 0) {
 		CQuanXianFenLei fenLei = new CQuanXianFenLei (Db.S);
 		fenLei.NewData ();
 		fenLei.MingCheng = mingCheng;

@@ -7,14 +7,6 @@ using Xunit;
 
 // J15-J20: business libraries and their permissions, home-page categories, system codes, subject words, styles, classification basis.
 public class InformationTests {
-	static long Category (string mingCheng) {
-		CQuanXianFenLei fenLei = new CQuanXianFenLei (Db.S);
-		fenLei.NewData ();
-		fenLei.MingCheng = mingCheng;
-		Assert.Equal ("", fenLei.SaveData ());
-		return fenLei.BiaoShi;
-	}
-
 	[Fact]
 	public void BusinessLibraryPermissionsAndItsAdministrator () {
 		CYeWuKuFenLei yeWuKu = new CYeWuKuFenLei (Db.S);
@@ -29,7 +21,7 @@ public class InformationTests {
 		Assert.Equal (Db.S, CYeWuKuFenLeis.GetFuWuQiBiaoShi ("DangAn"));
 		Assert.Equal ("", CYeWuKuFenLeis.GetFuWuQiBiaoShi ("MeiYou"));
 
-		long guanLi = Category ("档案库管理");
+		long guanLi = AdministrationTests.FenLei ("档案库管理").BiaoShi;
 		CYeWuKuQianXian quanXian = new CYeWuKuQianXian (Db.S);
 		quanXian.NewData ();
 		quanXian.YeWuKuDaiMa = "DangAn";
