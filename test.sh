@@ -6,4 +6,4 @@ dotnet build JALDADOR.slnx -nologo -v q
 mariadb -e "DROP DATABASE IF EXISTS jaldador_test; CREATE DATABASE jaldador_test;"
 cat db/schema.sql db/seed.sql | mariadb jaldador_test
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/JALDADOR.Manager.Tests.dll "$@" |
-	tee /dev/stderr | awk '/Total: /{print "tests: " $3-$7-$9 " passed, " $5+$7 " failed, " $9+0 " skipped"}'
+	awk '{ print } /Total: /{ t = "tests: " $3-$7-$9 " passed, " $5+$7 " failed, " $9+0 " skipped" } END { if (t) print t }'
