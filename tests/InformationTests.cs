@@ -37,6 +37,8 @@ public class InformationTests {
 		Assert.True (quanXians.isYeWuKuQuanXian ("7301", "DangAn", ht));
 		Assert.False (quanXians.isYeWuKuQuanXian ("7301", "DangAn", new Hashtable ()));
 		Assert.True (quanXians.isYeWuKuGuanLiYuan ("7301", "1", "DangAn"));
+		// 7302 holds only a permission whose id contains the library's id: not its administrator.
+		Db.Exec ("insert into G_QuanXian (HangBiaoShi,QuanXianBiaoShi,DuiXiangBiaoShi,DuiXiangJiBie,ShiFouShengXiao,KaiShiRiQi,JieShuRiQi) values (9602," + guanLi + "3,7302,1,1,'2000-01-01','2999-12-31')");
 		Assert.False (quanXians.isYeWuKuGuanLiYuan ("7302", "1", "DangAn"));
 		Assert.True (CQuanXians.isYeWuKuGuanLiYuan ("DangAn", "7301", "1"));
 		Assert.False (CQuanXians.isYeWuKuGuanLiYuan ("DangAn", "7302", "1"));

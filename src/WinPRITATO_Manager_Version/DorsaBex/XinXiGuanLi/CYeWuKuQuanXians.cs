@@ -142,7 +142,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
                             if (dsCur.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString() != "")
                             {
                                 //找到一个就具有权限，不再往下搜索
-                                if (lsStrQuanXian.IndexOf(dsCur.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString()) != -1)
+                                if (("," + lsStrQuanXian + ",").IndexOf("," + dsCur.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString() + ",") != -1)
                                 {
                                     return true;
                                 }
