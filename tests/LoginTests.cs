@@ -4,16 +4,18 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
+using PRITATO.JALDADOR.Manager.RenYuanGuanLi;
 using Xunit;
 
-// Hosts the site's own web/Login.aspx in-process (System.Web.Hosting) and posts the login form to it.
+// Hosts the site's own pages (web/Login.aspx, the first-login page) in-process (System.Web.Hosting) and posts their forms.
 public class LoginHost : MarshalByRefObject {
 	class PostRequest : SimpleWorkerRequest {
 		byte [] body;
-		public PostRequest (string page, string form, TextWriter output) : base (page, "", output) { body = Encoding.UTF8.GetBytes (form); }
+		public PostRequest (string page, string query, string form, TextWriter output) : base (page, query, output) { body = Encoding.UTF8.GetBytes (form); }
 		public override string GetHttpVerbName () { return "POST"; }
 		public override byte [] GetPreloadedEntityBody () { return body; }
 		public override bool IsEntireEntityBodyIsPreloaded () { return true; }
+		public override string GetFilePath () { return GetUriPath (); }
 		public override string GetKnownRequestHeader (int index) {
 			if (index == HeaderContentType) return "application/x-www-form-urlencoded";
 			if (index == HeaderContentLength) return body.Length.ToString ();
@@ -21,9 +23,9 @@ public class LoginHost : MarshalByRefObject {
 		}
 	}
 
-	public string Post (string page, string form) {
+	public string Post (string page, string form, string query = "") {
 		StringWriter output = new StringWriter ();
-		HttpRuntime.ProcessRequest (new PostRequest (page, form, output));
+		HttpRuntime.ProcessRequest (new PostRequest (page, query, form, output));
 		return HttpUtility.HtmlDecode (output.ToString ());
 	}
 
@@ -34,7 +36,9 @@ public class LoginHost : MarshalByRefObject {
 		string site = Path.Combine (Path.GetTempPath (), "jaldador-site-" + Guid.NewGuid ().ToString ("N"));
 		string web = Path.Combine (AppDomain.CurrentDomain.BaseDirectory, "../../../../web");
 		Directory.CreateDirectory (Path.Combine (site, "bin"));
-		File.Copy (Path.Combine (web, "Login.aspx"), Path.Combine (site, "Login.aspx"));
+		Directory.CreateDirectory (Path.Combine (site, "CPCNSJHSKS/RenYuanGuanLi/MiMa"));
+		foreach (string page in new [] { "Login.aspx", "CPCNSJHSKS/RenYuanGuanLi/MiMa/InitMiMaForm.aspx" })
+			File.Copy (Path.Combine (web, page), Path.Combine (site, page));
 		File.WriteAllText (Path.Combine (site, "web.config"), File.ReadAllText (Path.Combine (web, "web.config")).Replace ("Database=jaldador;", "Database=jaldador_test;"));
 		foreach (string dll in Directory.GetFiles (AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
 			File.Copy (dll, Path.Combine (site, "bin", Path.GetFileName (dll)));
@@ -83,5 +87,47 @@ public class LoginTests {
 		finally {
 			Db.Exec ("update DW_MiMa set DengCuoCiShu=0 where BiaoShi=2");
 		}
+	}
+
+	static string SetMiMa (string userBiaoShi, string xinMiMa, string queRenMiMa) {
+		return LoginHost.Get ().Post ("CPCNSJHSKS/RenYuanGuanLi/MiMa/InitMiMaForm.aspx", "XinMiMa=" + xinMiMa + "&QueRenMiMa=" + queRenMiMa, "UserBiaoShi=" + userBiaoShi);
+	}
+
+	[Fact]
+	public void NewAccountSetsItsPasswordOnTheFirstLoginPage () {
+		Db.Exec ("insert into DW_JiGouFenLei (HangBiaoShi,JiLuLeiXing,JieDianBiaoShi,BiaoShi,MingCheng,YiJiDanWeiBiaoShi,YiJiDanWeiJieDianBiaoShi,JieDianJiBie,XianShi,ZaiLiZhiZhuangTai,ZhuGangWeiBiaoZhi,MiJi) values (9701,2,9701,9701,'新用户',1,1,2,1,1,1,0)");
+		Db.Exec ("insert into DW_RenYuanLieBiao (HangBiaoShi,BiaoShi,RenYuanMingCheng,ZaiLiZhiZhuangTai,RenYuanZhuangTai,SuoShuJiGouBiaoShi) values (9701,9701,'新用户',1,1,1)");
+		CMiMa miMa = new CMiMa (Db.S);
+		miMa.NewData ();
+		miMa.BiaoShi = 9701;
+		miMa.YongHuMingCheng = miMa.DengLuDaiMa = miMa.DengLuBieCheng = miMa.DengLuJianCheng = "xinyonghu";
+		miMa.YongHuMiMa = "chushi01";
+		miMa.DengLuFangShi = 1;
+		miMa.DengCuoCiShu = 0;
+		miMa.ShengXiao = 0;
+		Assert.Equal ("", miMa.SaveData ());
+		string page = LogOn ("xinyonghu", "chushi01", "1");
+		Assert.Contains ("第一次登录，请修改密码！", page);
+		Assert.Contains ("CPCNSJHSKS/RenYuanGuanLi/MiMa/InitMiMaForm.aspx?UserBiaoShi=9701&", page);
+
+		string stored = Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=9701");
+		Assert.Contains ("两次输入的密码不一致。", SetMiMa ("9701", "xinmima01", "xinmima02"));
+		Assert.Equal (stored, Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=9701"));
+		Assert.Contains ("密码已设置，请以新密码登录系统。", SetMiMa ("9701", "xinmima01", "xinmima01"));
+		Assert.Equal ("1", Db.Scalar ("select ShengXiao from DW_MiMa where BiaoShi=9701"));
+		Assert.NotEqual ("xinmima01", Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=9701"));
+		Assert.Contains ("已登录：新用户", LogOn ("xinyonghu", "xinmima01", "1"));
+		Assert.Contains ("密码不正确", LogOn ("xinyonghu", "chushi01", "1"));
+	}
+
+	[Fact]
+	public void FirstLoginPageRefuses () {
+		Assert.Contains ("新密码不能为空。", SetMiMa ("2", "", ""));
+		Assert.Contains ("口令长度小于6位数据", SetMiMa ("2", "abc12", "abc12"));
+		Assert.Contains ("没有该帐号。", SetMiMa ("987654", "xinmima01", "xinmima01"));
+		Assert.Contains ("没有该帐号。", SetMiMa ("abc", "xinmima01", "xinmima01"));
+		string stored = Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=2");
+		Assert.Contains ("该帐号的口令已经生效，不能在此设置。", SetMiMa ("2", "xinmima01", "xinmima01"));
+		Assert.Equal (stored, Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=2"));
 	}
 }
