@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
-using PRITATO.JALDADOR.Manager.RenYuanGuanLi;
 using Xunit;
 
 // Hosts the site's own pages (web/Login.aspx, the first-login page) in-process (System.Web.Hosting) and posts their forms.
@@ -97,16 +96,9 @@ public class LoginTests {
 	public void NewAccountSetsItsPasswordOnTheFirstLoginPage () {
 		Db.Exec ("insert into DW_JiGouFenLei (HangBiaoShi,JiLuLeiXing,JieDianBiaoShi,BiaoShi,MingCheng,YiJiDanWeiBiaoShi,YiJiDanWeiJieDianBiaoShi,JieDianJiBie,XianShi,ZaiLiZhiZhuangTai,ZhuGangWeiBiaoZhi,MiJi) values (9701,2,9701,9701,'新用户',1,1,2,1,1,1,0)");
 		Db.Exec ("insert into DW_RenYuanLieBiao (HangBiaoShi,BiaoShi,RenYuanMingCheng,ZaiLiZhiZhuangTai,RenYuanZhuangTai,SuoShuJiGouBiaoShi) values (9701,9701,'新用户',1,1,1)");
-		CMiMa miMa = new CMiMa (Db.S);
-		miMa.NewData ();
-		miMa.BiaoShi = 9701;
-		miMa.YongHuMingCheng = miMa.DengLuDaiMa = miMa.DengLuBieCheng = miMa.DengLuJianCheng = "xinyonghu";
-		miMa.YongHuMiMa = "chushi01";
-		miMa.DengLuFangShi = 1;
-		miMa.DengCuoCiShu = 0;
-		miMa.ShengXiao = 0;
-		Assert.Equal ("", miMa.SaveData ());
-		string page = LogOn ("xinyonghu", "chushi01", "1");
+		PersonnelTests.SaveMiMa (9701, "xinyonghu", "xinyonghu", "xinyonghu");
+		Db.Exec ("update DW_MiMa set DengLuFangShi=1,DengCuoCiShu=0,ShengXiao=0 where BiaoShi=9701");
+		string page = LogOn ("xinyonghu", "secret-9701", "1");
 		Assert.Contains ("第一次登录，请修改密码！", page);
 		Assert.Contains ("CPCNSJHSKS/RenYuanGuanLi/MiMa/InitMiMaForm.aspx?UserBiaoShi=9701&", page);
 
@@ -117,7 +109,7 @@ public class LoginTests {
 		Assert.Equal ("1", Db.Scalar ("select ShengXiao from DW_MiMa where BiaoShi=9701"));
 		Assert.NotEqual ("xinmima01", Db.Scalar ("select YongHuMiMa from DW_MiMa where BiaoShi=9701"));
 		Assert.Contains ("已登录：新用户", LogOn ("xinyonghu", "xinmima01", "1"));
-		Assert.Contains ("密码不正确", LogOn ("xinyonghu", "chushi01", "1"));
+		Assert.Contains ("密码不正确", LogOn ("xinyonghu", "secret-9701", "1"));
 	}
 
 	[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 // J2-J5: accounts and passwords, person records, details and history, photos.
 public class PersonnelTests {
-	static CMiMa SaveMiMa (long biaoShi, string daiMa, string bieCheng, string jianCheng) {
+	internal static CMiMa SaveMiMa (long biaoShi, string daiMa, string bieCheng, string jianCheng) {
 		CMiMa m = new CMiMa (Db.S);
 		m.NewData ();
 		m.BiaoShi = biaoShi;
