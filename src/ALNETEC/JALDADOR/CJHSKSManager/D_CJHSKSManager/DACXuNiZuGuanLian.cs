@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Excellence.Framework.Database;
 
 namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
@@ -16,6 +17,16 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             strCurFuWuQiBiaoShi = "PRITATO_JALDADOR";
         }
 
+        private static string ToIdList(string asIds)
+        {
+            string[] lsIds = asIds.Split(',');
+            for (int i = 0; i < lsIds.Length; i++)
+            {
+                lsIds[i] = long.Parse(lsIds[i], NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            }
+            return string.Join(",", lsIds);
+        }
+
 
 
         #region GetJieDianBiaoShis 获得指定组节点关联的人员节点标识串
@@ -29,7 +40,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             string lsJieDianBiaoShis = "";
 
             string sql = "Select RenYuanJieDianBiaoShi From DW_XuNiZuGuanLian Where ZuJieDianBiaoShi={1} ";
-            sql = string.Format(sql,"DW_XuNiZuGuanLian", asZuJieDianBiaoShi);
+            sql = string.Format(sql,"DW_XuNiZuGuanLian", ToIdList(asZuJieDianBiaoShi));
             DataSet cols = CDBBase.ExecuteDataSet(sql, "DW_XuNiZuGuanLian", strCurFuWuQiBiaoShi);
             if (cols!= null && cols.Tables[0].Rows.Count>0)
             {
@@ -72,12 +83,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 lDB.DataAccessManage.BeginTransaction();
 
                 //删除机构分类
-                lsSql = "DELETE DW_JiGouFenLei WHERE JieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ")";
+                lsSql = "DELETE DW_JiGouFenLei WHERE JieDianBiaoShi in (" + ToIdList(asZuJieDianBiaoShi) + ")";
                 lDB.DataAccessManage.ExecuteNonQuery(lsSql);
 
 
                 //删除关联
-                lsSql = "DELETE DW_XuNiZuGuanLian WHERE ZuJieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ")";
+                lsSql = "DELETE DW_XuNiZuGuanLian WHERE ZuJieDianBiaoShi in (" + ToIdList(asZuJieDianBiaoShi) + ")";
                 lDB.DataAccessManage.ExecuteNonQuery(lsSql);
                 lDB.DataAccessManage.CommitTransaction();
                 lDB.DataAccessManage.Close();
@@ -109,7 +120,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 lDB.DataAccessManage.BeginTransaction();
 
                 //删除关联
-                lsSql = "DELETE FROM DW_XuNiZuGuanLian  WHERE ZuJieDianBiaoShi in (" + asZuJieDianBiaoShi.ToString() + ") And RenYuanJieDianBiaoShi in (" + asRenYuanJieDianBiaoShi + ")";
+                lsSql = "DELETE FROM DW_XuNiZuGuanLian  WHERE ZuJieDianBiaoShi in (" + ToIdList(asZuJieDianBiaoShi) + ") And RenYuanJieDianBiaoShi in (" + ToIdList(asRenYuanJieDianBiaoShi) + ")";
                 lDB.DataAccessManage.ExecuteNonQuery(lsSql);
                 lDB.DataAccessManage.CommitTransaction();
                 lDB.DataAccessManage.Close();
