@@ -369,6 +369,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 					}
 					dstRow = null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				dstTemp = null;
 				isNew = false;
 				return "";
@@ -760,7 +764,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				tmprow["BeiYongZi"] = lngBeiYongZi.ToString();
 				tmprow["BeiYongZiFu"] = strBeiYongZiFu.ToString();
 				
-				if (isNew)
+				if (tmprow.RowState == DataRowState.Detached)
 				{
 					//插入
 					tmpdst.Tables[0].Rows.Add(tmprow);
