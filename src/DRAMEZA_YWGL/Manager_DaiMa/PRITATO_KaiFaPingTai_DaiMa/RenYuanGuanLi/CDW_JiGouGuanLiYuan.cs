@@ -154,6 +154,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 					intQuanXianSuoYin = Convert.ToInt32(drTemp["QuanXianSuoYin"]);
 					drTemp =null;
 				}
+				else
+				{
+					return "该标识机构不存在！";
+				}
 				dstTemp =null;
 				isNew=false;
 				return "";
@@ -209,6 +213,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 					dstTemp.Tables[0].Rows.Add (drTemp);
 				}
 				DBB1.DataAccessManage.UpdateDataSet(dstTemp, dstTemp.Tables[0].TableName, dstTemp.Tables[0].TableName);
+				isNew = false;
                 DBB1.DataAccessManage.Close();
                 DBB1.Clear();
                 DBB1 = null;
