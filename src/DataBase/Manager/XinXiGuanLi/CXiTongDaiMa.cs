@@ -1181,7 +1181,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				row["ZhengDangDiWeiMingCheng"]= strZhengDangDiWeiMingCheng.ToString() ;
 				row["XianShiQuanXian"]= strXianShiQuanXian.ToString() ;
 		
-				if ( isNew )
+				if ( row.RowState == System.Data.DataRowState.Detached )
 				{
 					della.Tables[0].Rows.Add( row );
 				}
