@@ -1019,7 +1019,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 				UsageRow["XianShiQuanXian"]= strXianShiQuanXian.ToString();
 				UsageRow["QianMingXinXi"]= strQianMingXinXi.ToString();
 
-				if ( isNew )
+				if ( UsageRow.RowState == DataRowState.Detached )
 				{
 				   UsageDataSet.Tables[0].Rows.Add(UsageRow);
 				}
