@@ -45,11 +45,12 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 
             if (strBiaoShis != "" && strBiaoShis.Split(',').Length ==3)
             {
+                CDBBase db = null;
                 try
                 {
                     string[] strBiaoShiList = strBiaoShis.Split(',');
 
-                    CDBBase db = new CDBBase(strCurFuWuQiBiaoShi);
+                    db = new CDBBase(strCurFuWuQiBiaoShi);
                     db.DataAccessManage.Open();
                     db.DataAccessManage.BeginTransaction();
 
@@ -116,6 +117,13 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
                 catch (Exception e)
                 {
                     err = e.Message.ToString();           
+                    if (db != null)
+                    {
+                        db.DataAccessManage.RollBackTransaction();
+                        db.DataAccessManage.Close();
+                        db.Clear();
+                        db = null;
+                    }
                 }
             }
 
