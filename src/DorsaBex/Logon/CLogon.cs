@@ -357,7 +357,7 @@ namespace PRITATO.JALDADOR.Manager.Logon
             CDengLuRiZhi LogonLog = new CDengLuRiZhi();
             if (!string.IsNullOrEmpty(strDengCuoCiShu))
                 LogonLog.CiShu = Convert.ToInt64(strDengCuoCiShu);
-            LogonLog.DengLuMingCheng = strYongHuDenLuMingCheng.ToString();
+            LogonLog.DengLuMingCheng = (strYongHuDenLuMingCheng ?? "").ToString();
             LogonLog.YongHuMingCheng = strYongHuMingCheng.ToString();
             LogonLog.DengLuFangShi = intLoginType;
             LogonLog.CuoMiMa = string.IsNullOrEmpty(strYongHuMiMa) ? strYongHuMiMa : new string('*', strYongHuMiMa.Length);
