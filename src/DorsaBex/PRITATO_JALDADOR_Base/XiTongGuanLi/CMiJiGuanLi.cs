@@ -297,6 +297,10 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
 
 
 				}
+				if (tmpDataSet == null || tmpDataSet.Tables[0].Rows.Count < 1)
+				{
+					return "该行标识不存在！";
+				}
 				tmpDataSet = null;
 
 				isNew = false;
@@ -665,7 +669,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
  
 				tmpRow["BeiYongZi"] = lngBeiYongZi.ToString() ;
  
-				if (isNew) 
+				if (tmpRow.RowState == DataRowState.Detached) 
 				{
 					tmpDataSet.Tables[0].Rows.Add(tmpRow);
 				}
