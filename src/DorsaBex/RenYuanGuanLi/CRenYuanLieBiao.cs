@@ -1152,11 +1152,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 				tmpRow["KuangJiaBiaoShi"] = lngKuangJiaBiaoShi.ToString();
 				tmpRow["QianMingXinXi"] = strQianMingXinXi.ToString();
 
-				if (isNew)
+				if (tmpRow.RowState == DataRowState.Detached)
 				{
 					ds.Tables[0].Rows.Add(tmpRow);
 				}
 				db.DataAccessManage.UpdateDataSet(ds, ds.Tables[0].TableName, ds.Tables[0].TableName);
+				isNew = false;
 
 				db.DataAccessManage.Close();
 				db.Clear();
