@@ -797,11 +797,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
                 dr["WenJianMing"] = this.strWenJianMing.ToString();
                 dr["BiaoTi"] = this.strBiaoTi.ToString();
-                if (isNew)
+                if (dr.RowState == DataRowState.Detached)
                 {
                     dstCheck.Tables[0].Rows.Add(dr);
                 }
                 myDBObj.DataAccessManage.UpdateDataSet((DataSet)dstCheck, dstCheck.Tables[0].TableName, dstCheck.Tables[0].TableName);
+                isNew = false;
 
                 myDBObj.DataAccessManage.Close();
                 myDBObj.Clear();
