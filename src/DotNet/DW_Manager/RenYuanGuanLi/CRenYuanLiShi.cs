@@ -984,11 +984,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 tmpRow["BeiYongZiFu"] = strBeiYongZiFu.ToString();
                 tmpRow["BeiYongZi"] = lngBeiYongZi.ToString();
                 tmpRow["LiShiZhuangTai"] = lngLiShiZhuangTai.ToString();
-                if(isNew)
+                if(tmpRow.RowState == DataRowState.Detached)
                     tmpRs.Tables[0].Rows.Add(tmpRow);
 				
                 //更新数据
                 DBase.DataAccessManage.UpdateDataSet(tmpRs,tmpRs.Tables[0].TableName,tmpRs.Tables[0].TableName);
+                isNew = false;
 				
                 DBase.DataAccessManage.Close();
 
