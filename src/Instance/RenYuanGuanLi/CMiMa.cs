@@ -128,6 +128,14 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             {
                 lsReturn = e.Message.ToString();
             }
+            finally
+            {
+                if (m_sqlDBAccess != null)
+                {
+                    m_sqlDBAccess.DataAccessManage.Close();
+                    m_sqlDBAccess.Clear();
+                }
+            }
 
             return lsReturn;
         } 
