@@ -911,6 +911,7 @@ public class CDanWeiLiShi
 
 			//保存，刷新
 			dbBase.DataAccessManage.UpdateDataSet(ds,ds.Tables[0].TableName,ds.Tables[0].TableName);
+			isNew=false;//修改数据
 
 			dbBase.DataAccessManage.Close();
 			dbBase.Clear();dbBase=null;
