@@ -635,7 +635,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				dr["BeiYongZiFu"]=strBeiYongZiFu.ToString();
 				//备用字
 				dr["BeiYongZi"]=lngBeiYongZi.ToString();
-				if(isNew)
+				if(dr.RowState==DataRowState.Detached)
 				{
 					dstTemp.Tables[0].Rows.Add(dr);
 				}
