@@ -54,7 +54,7 @@ namespace PRITATO.JALDADOR.Manager.Logon
 			}
             if (xtglyCount >= 3)
             {
-                if (sYongHuMingCheng.ToString().Trim() == "administrator")
+                if (sYongHuMingCheng.ToLower().Trim() == "administrator")
                 {
                     strTagOut = "系统管理员已经启用，administrator帐号禁用。";
                     return false;
