@@ -1829,7 +1829,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
         row["BanBenHao"] = lngBanBenHao.ToString();
 
 
-        if(isNew)
+        if(row.RowState == DataRowState.Detached)
         {
           ds.Tables[0].Rows.Add(row);
         }
