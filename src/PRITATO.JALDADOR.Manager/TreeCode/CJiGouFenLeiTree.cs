@@ -120,7 +120,7 @@ namespace PRITATO.JALDADOR.Manager.TreeCode
                     //如果四级单位不为空，则三级单位、二级单位、一级单位也不为空
                     else if(dr["SiJiDanWeiJieDianBiaoShi"] != DBNull.Value && dr["SiJiDanWeiJieDianBiaoShi"].ToString() != "-1")
                     {
-                        lsSql += " SiJiDanWeiBiaoShi =" + dr["BiaoShi"].ToString() ;
+                        lsSql += " SiJiDanWeiJieDianBiaoShi =" + dr["JieDianBiaoShi"].ToString() ;
                         lsSql += " and SanJiDanWeiJieDianBiaoShi =" + dr["SanJiDanWeiJieDianBiaoShi"].ToString() ;
                         lsSql += " and ErJiDanWeiJieDianBiaoShi =" + dr["ErJiDanWeiJieDianBiaoShi"].ToString() ;
                         lsSql += " and YiJiDanWeiJieDianBiaoShi =" + dr["YiJiDanWeiJieDianBiaoShi"].ToString() ;
@@ -129,7 +129,7 @@ namespace PRITATO.JALDADOR.Manager.TreeCode
                     //如果三级单位不为空，则二级单位、一级单位也不为空
                     else if(dr["SanJiDanWeiJieDianBiaoShi"] != DBNull.Value && dr["SanJiDanWeiJieDianBiaoShi"].ToString() != "-1")
                     {
-                        lsSql += " SanJiDanWeiBiaoShi =" + dr["BiaoShi"].ToString() ;
+                        lsSql += " SanJiDanWeiJieDianBiaoShi =" + dr["JieDianBiaoShi"].ToString() ;
                         lsSql += " and ErJiDanWeiJieDianBiaoShi =" + dr["ErJiDanWeiJieDianBiaoShi"].ToString() ;
                         lsSql += " and YiJiDanWeiJieDianBiaoShi =" + dr["YiJiDanWeiJieDianBiaoShi"].ToString() ;
                         lsSql += " and (SiJiDanWeiJieDianBiaoShi = JieDianBiaoShi OR (SiJiDanWeiJieDianBiaoShi = -1 AND ZuJieDianBiaoShi = JieDianBiaoShi))";
