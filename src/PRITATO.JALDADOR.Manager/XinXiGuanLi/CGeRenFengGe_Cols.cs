@@ -475,7 +475,7 @@ public class CGeRenFengGe
           aRow["BanBenHao"]=lngBanBenHao.ToString();
           aRow["BeiYongZiFu"]=strBeiYongZiFu.ToString();
           aRow["BeiYongZi"]=lngBeiYongZi.ToString();
-          if(isNew)
+          if(aRow.RowState==DataRowState.Detached)
           {aDS.Tables[0].Rows.Add(aRow);}
           aDB.DataAccessManage.UpdateDataSet(aDS,aDS.Tables[0].TableName,aDS.Tables[0].TableName);
 
