@@ -597,12 +597,13 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
                 //版本号
                 objDataRow["BanBenHao"] = this.lngBanBenHao.ToString();
             
-                if (this.isNew)
+                if (objDataRow.RowState == DataRowState.Detached)
                 {
                     objDataSet.Tables[0].Rows.Add(objDataRow);	
                 }
             
                 objDataBase.DataAccessManage.UpdateDataSet(objDataSet,objDataSet.Tables[0].TableName ,objDataSet.Tables[0].TableName);
+                this.isNew = false;
                 objDataBase.DataAccessManage.Close();
                 objDataBase.Clear();
                 objDataBase = null;
