@@ -290,6 +290,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
           }
           tmpRow=null;
         }
+        else
+        {
+          return "该行标识不存在！";
+        }
         lDataSet=null;
         isNew=false;
         return "";   
@@ -655,12 +659,13 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
         tmpRow["BeiYongZi"]=this.lngBeiYongZi.ToString();
         tmpRow["BeiYongZiFu"]=this.strBeiYongZiFu.ToString();
 
-        if(isNew)
+        if(tmpRow.RowState==DataRowState.Detached)
         {
           lDataSet.Tables[0].Rows.Add(tmpRow);
         }
 
         Manager.DataAccessManage.UpdateDataSet(lDataSet,lDataSet.Tables[0].TableName,lDataSet.Tables[0].TableName);
+        isNew=false;
 
         Manager.DataAccessManage.Close();
         Manager.Clear();
