@@ -25,6 +25,20 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
             strCurFuWuQiBiaoShi = asFuWuQiBiaoShi;
         }
 
+        private static bool IsId(string s)
+        {
+            long n;
+            return s != null && long.TryParse(s.Trim(), out n);
+        }
+
+        private static bool IsIdList(string s)
+        {
+            if (s == null) return false;
+            foreach (string p in s.Split(','))
+                if (!IsId(p)) return false;
+            return true;
+        }
+
         #region " 返回实体层" 
 
         #region "返回全部字段数据集的方法"
@@ -111,6 +125,8 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
             string mySql = "";
             mySql = "select isnull(max(CiXu)+1,1) from ";
             mySql = mySql + "G_ZhuTiCi where GuanLianBiaoShi=" + strlinkid;
+            if (!IsId(strlinkid))
+                return false;
 
             try
             {
@@ -144,6 +160,8 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
         public bool CheckSameRecord(string strRowID, string strCiBiaoShi, string strFenJi, string strMingCheng, ref bool hasSameOne)
         {
             hasSameOne = true;
+            if ((strRowID != null && strRowID != "" && !IsId(strRowID)) || (strCiBiaoShi != null && strCiBiaoShi != "" && !IsId(strCiBiaoShi)) || !IsId(strFenJi))
+                return false;
 
             string strSql = "";
             strSql = " SELECT count(HangBiaoShi) FROM ";
@@ -196,7 +214,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
             try
             {
                 string strSql = "";
-                if (HangBiaoShis == "")
+                if (HangBiaoShis == "" || !IsIdList(HangBiaoShis))
                     return "传入的不是有效的权限标识串！";
                 currentDB.DataAccessManage.Open();
                 currentDB.DataAccessManage.BeginTransaction();
