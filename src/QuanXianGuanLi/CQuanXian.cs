@@ -113,15 +113,15 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 			if((htQuanXian!=null)&&(htQuanXian.Count>0))
 			{
 				string strQuanXianBiaoShi="";	
-				for(int i=0;i<htQuanXian.Count;i++)
+				foreach(object objQuanXian in htQuanXian.Values)
 				{
 					if(strQuanXianBiaoShi=="")
 					{
-						strQuanXianBiaoShi=htQuanXian[i].ToString();
+						strQuanXianBiaoShi=objQuanXian.ToString();
 					}
 					else
 					{
-						strQuanXianBiaoShi=strQuanXianBiaoShi+","+htQuanXian[i].ToString();
+						strQuanXianBiaoShi=strQuanXianBiaoShi+","+objQuanXian.ToString();
 					}
 				}
 				try
