@@ -508,10 +508,11 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 dr["BeiYongZi"] =  lngBeiYongZi.ToString();
 
 
-               if (isNew) dts.Tables[0].Rows.Add(dr);
+               if (dr.RowState == DataRowState.Detached) dts.Tables[0].Rows.Add(dr);
 
 
                cdb.DataAccessManage.UpdateDataSet(dts, dts.Tables[0].TableName, dts.Tables[0].TableName);
+               isNew = false;
                cdb.DataAccessManage.Close();
                cdb.Clear();
                cdb = null;
