@@ -827,7 +827,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 				TmpRow["XiangGuanRenBiaoShi"]=(Object)(lngXiangGuanRenBiaoShi.ToString());
 				TmpRow["CaoZuoFangShi"]=(Object)(lngCaoZuoFangShi.ToString());
 				TmpRow["QianMingXinXi"]=(Object)(strQianMingXinXi.ToString());
-				if(isNew==true)
+				if(TmpRow.RowState==DataRowState.Detached)
 				{
 					ds.Tables[0].Rows.Add(TmpRow);
 				}
