@@ -993,7 +993,7 @@ public class CDengLuRiZhi
 			tmpRow["DengLuFangShi"]=lngDengLuFangShi.ToString();
 
 
-			if(isNew)
+			if(tmpRow.RowState==DataRowState.Detached)
 			{
 				dsTemp.Tables[0].Rows.Add(tmpRow);
 			}
