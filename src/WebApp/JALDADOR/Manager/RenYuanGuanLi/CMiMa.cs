@@ -1633,6 +1633,11 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
         }
 
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
         public virtual string InsertSQL()
         {
 
@@ -1675,77 +1680,77 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strXiTongMingCheng != "")
             {
                 sqlFeild += sqlSplit + "XiTongMingCheng";
-                sqlValue += sqlSplit + "'" + strXiTongMingCheng + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strXiTongMingCheng) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strYongHuMingCheng != "")
             {
                 sqlFeild += sqlSplit + "YongHuMingCheng";
-                sqlValue += sqlSplit + "'" + strYongHuMingCheng + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strYongHuMingCheng) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strDengLuDaiMa != "")
             {
                 sqlFeild += sqlSplit + "DengLuDaiMa";
-                sqlValue += sqlSplit + "'" + strDengLuDaiMa + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDengLuDaiMa) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strDengLuBieCheng != "")
             {
                 sqlFeild += sqlSplit + "DengLuBieCheng";
-                sqlValue += sqlSplit + "'" + strDengLuBieCheng + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDengLuBieCheng) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strDengLuJianCheng != "")
             {
                 sqlFeild += sqlSplit + "DengLuJianCheng";
-                sqlValue += sqlSplit + "'" + strDengLuJianCheng + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDengLuJianCheng) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strYongHuMiMa != "")
             {
                 sqlFeild += sqlSplit + "YongHuMiMa";
-                sqlValue += sqlSplit + "'" + strYongHuMiMa + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strYongHuMiMa) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strKaiShiRiQi != "")
             {
                 sqlFeild += sqlSplit + "KaiShiRiQi";
-                sqlValue += sqlSplit + "'" + strKaiShiRiQi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strKaiShiRiQi) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strJieShuRiQi != "")
             {
                 sqlFeild += sqlSplit + "JieShuRiQi";
-                sqlValue += sqlSplit + "'" + strJieShuRiQi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strJieShuRiQi) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strDengLuKongZhi != "")
             {
                 sqlFeild += sqlSplit + "DengLuKongZhi";
-                sqlValue += sqlSplit + "'" + strDengLuKongZhi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDengLuKongZhi) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strMiMaGengGaiRiQi != "")
             {
                 sqlFeild += sqlSplit + "MiMaGengGaiRiQi";
-                sqlValue += sqlSplit + "'" + strMiMaGengGaiRiQi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strMiMaGengGaiRiQi) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strBeiYongZiFu != "")
             {
                 sqlFeild += sqlSplit + "BeiYongZiFu";
-                sqlValue += sqlSplit + "'" + strBeiYongZiFu + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strBeiYongZiFu) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1766,14 +1771,14 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strIP != "")
             {
                 sqlFeild += sqlSplit + "IP";
-                sqlValue += sqlSplit + "'" + strIP + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strIP) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strWangKaBiaoShi != "")
             {
                 sqlFeild += sqlSplit + "WangKaBiaoShi";
-                sqlValue += sqlSplit + "'" + strWangKaBiaoShi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strWangKaBiaoShi) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1787,7 +1792,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strZuiHouFangWenShiJian != "")
             {
                 sqlFeild += sqlSplit + "ZuiHouFangWenShiJian";
-                sqlValue += sqlSplit + "'" + strZuiHouFangWenShiJian + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strZuiHouFangWenShiJian) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1822,7 +1827,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strShouYe1 != "")
             {
                 sqlFeild += sqlSplit + "ShouYe1";
-                sqlValue += sqlSplit + "'" + strShouYe1 + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strShouYe1) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1850,7 +1855,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strTanChuSheZhi1 != "")
             {
                 sqlFeild += sqlSplit + "TanChuSheZhi1";
-                sqlValue += sqlSplit + "'" + strTanChuSheZhi1 + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strTanChuSheZhi1) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1864,28 +1869,28 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuMiMa != "")
             {
                 sqlFeild += sqlSplit + "DengLuMiMa";
-                sqlValue += sqlSplit + "'" + strDengLuMiMa + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDengLuMiMa) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strHanZiDengLu != "")
             {
                 sqlFeild += sqlSplit + "HanZiDengLu";
-                sqlValue += sqlSplit + "'" + strHanZiDengLu + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strHanZiDengLu) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strDaiMaDengLu != "")
             {
                 sqlFeild += sqlSplit + "DaiMaDengLu";
-                sqlValue += sqlSplit + "'" + strDaiMaDengLu + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strDaiMaDengLu) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strPinYinDengLu != "")
             {
                 sqlFeild += sqlSplit + "PinYinDengLu";
-                sqlValue += sqlSplit + "'" + strPinYinDengLu + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strPinYinDengLu) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1899,7 +1904,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strBeiJingYanSe1 != "")
             {
                 sqlFeild += sqlSplit + "BeiJingYanSe1";
-                sqlValue += sqlSplit + "'" + strBeiJingYanSe1 + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strBeiJingYanSe1) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1941,14 +1946,14 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strChaXunQiRiQi1 != "")
             {
                 sqlFeild += sqlSplit + "ChaXunQiRiQi1";
-                sqlValue += sqlSplit + "'" + strChaXunQiRiQi1 + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strChaXunQiRiQi1) + "'";
                 sqlSplit = ","; 
             } 
 
             if(strQianMingXinXi != "")
             {
                 sqlFeild += sqlSplit + "QianMingXinXi";
-                sqlValue += sqlSplit + "'" + strQianMingXinXi + "'";
+                sqlValue += sqlSplit + "'" + SqlText(strQianMingXinXi) + "'";
                 sqlSplit = ","; 
             } 
 
@@ -1977,7 +1982,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strXiTongMingCheng != "")
             {
                 sql = sql + sqlsplit + "XiTongMingCheng";
-                sql = sql + "=" +  "'" + strXiTongMingCheng + "'";
+                sql = sql + "=" +  "'" + SqlText(strXiTongMingCheng) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -1990,7 +1995,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strYongHuMingCheng != "")
             {
                 sql = sql + sqlsplit + "YongHuMingCheng";
-                sql = sql + "=" +  "'" + strYongHuMingCheng + "'";
+                sql = sql + "=" +  "'" + SqlText(strYongHuMingCheng) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2003,7 +2008,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuDaiMa != "")
             {
                 sql = sql + sqlsplit + "DengLuDaiMa";
-                sql = sql + "=" +  "'" + strDengLuDaiMa + "'";
+                sql = sql + "=" +  "'" + SqlText(strDengLuDaiMa) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2016,7 +2021,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuBieCheng != "")
             {
                 sql = sql + sqlsplit + "DengLuBieCheng";
-                sql = sql + "=" +  "'" + strDengLuBieCheng + "'";
+                sql = sql + "=" +  "'" + SqlText(strDengLuBieCheng) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2029,7 +2034,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuJianCheng != "")
             {
                 sql = sql + sqlsplit + "DengLuJianCheng";
-                sql = sql + "=" +  "'" + strDengLuJianCheng + "'";
+                sql = sql + "=" +  "'" + SqlText(strDengLuJianCheng) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2042,7 +2047,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strYongHuMiMa != "")
             {
                 sql = sql + sqlsplit + "YongHuMiMa";
-                sql = sql + "=" +  "'" + strYongHuMiMa + "'";
+                sql = sql + "=" +  "'" + SqlText(strYongHuMiMa) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2055,7 +2060,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strKaiShiRiQi != "")
             {
                 sql = sql + sqlsplit + "KaiShiRiQi";
-                sql = sql + "=" +  "'" + strKaiShiRiQi + "'";
+                sql = sql + "=" +  "'" + SqlText(strKaiShiRiQi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2068,7 +2073,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strJieShuRiQi != "")
             {
                 sql = sql + sqlsplit + "JieShuRiQi";
-                sql = sql + "=" +  "'" + strJieShuRiQi + "'";
+                sql = sql + "=" +  "'" + SqlText(strJieShuRiQi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2081,7 +2086,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuKongZhi != "")
             {
                 sql = sql + sqlsplit + "DengLuKongZhi";
-                sql = sql + "=" +  "'" + strDengLuKongZhi + "'";
+                sql = sql + "=" +  "'" + SqlText(strDengLuKongZhi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2094,7 +2099,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strMiMaGengGaiRiQi != "")
             {
                 sql = sql + sqlsplit + "MiMaGengGaiRiQi";
-                sql = sql + "=" +  "'" + strMiMaGengGaiRiQi + "'";
+                sql = sql + "=" +  "'" + SqlText(strMiMaGengGaiRiQi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2107,7 +2112,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strBeiYongZiFu != "")
             {
                 sql = sql + sqlsplit + "BeiYongZiFu";
-                sql = sql + "=" +  "'" + strBeiYongZiFu + "'";
+                sql = sql + "=" +  "'" + SqlText(strBeiYongZiFu) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2128,7 +2133,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strIP != "")
             {
                 sql = sql + sqlsplit + "IP";
-                sql = sql + "=" +  "'" + strIP + "'";
+                sql = sql + "=" +  "'" + SqlText(strIP) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2141,7 +2146,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strWangKaBiaoShi != "")
             {
                 sql = sql + sqlsplit + "WangKaBiaoShi";
-                sql = sql + "=" +  "'" + strWangKaBiaoShi + "'";
+                sql = sql + "=" +  "'" + SqlText(strWangKaBiaoShi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2158,7 +2163,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strZuiHouFangWenShiJian != "")
             {
                 sql = sql + sqlsplit + "ZuiHouFangWenShiJian";
-                sql = sql + "=" +  "'" + strZuiHouFangWenShiJian + "'";
+                sql = sql + "=" +  "'" + SqlText(strZuiHouFangWenShiJian) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2187,7 +2192,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strShouYe1 != "")
             {
                 sql = sql + sqlsplit + "ShouYe1";
-                sql = sql + "=" +  "'" + strShouYe1 + "'";
+                sql = sql + "=" +  "'" + SqlText(strShouYe1) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2212,7 +2217,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strTanChuSheZhi1 != "")
             {
                 sql = sql + sqlsplit + "TanChuSheZhi1";
-                sql = sql + "=" +  "'" + strTanChuSheZhi1 + "'";
+                sql = sql + "=" +  "'" + SqlText(strTanChuSheZhi1) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2229,7 +2234,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDengLuMiMa != "")
             {
                 sql = sql + sqlsplit + "DengLuMiMa";
-                sql = sql + "=" +  "'" + strDengLuMiMa + "'";
+                sql = sql + "=" +  "'" + SqlText(strDengLuMiMa) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2242,7 +2247,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strHanZiDengLu != "")
             {
                 sql = sql + sqlsplit + "HanZiDengLu";
-                sql = sql + "=" +  "'" + strHanZiDengLu + "'";
+                sql = sql + "=" +  "'" + SqlText(strHanZiDengLu) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2255,7 +2260,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strDaiMaDengLu != "")
             {
                 sql = sql + sqlsplit + "DaiMaDengLu";
-                sql = sql + "=" +  "'" + strDaiMaDengLu + "'";
+                sql = sql + "=" +  "'" + SqlText(strDaiMaDengLu) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2268,7 +2273,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strPinYinDengLu != "")
             {
                 sql = sql + sqlsplit + "PinYinDengLu";
-                sql = sql + "=" +  "'" + strPinYinDengLu + "'";
+                sql = sql + "=" +  "'" + SqlText(strPinYinDengLu) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2285,7 +2290,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strBeiJingYanSe1 != "")
             {
                 sql = sql + sqlsplit + "BeiJingYanSe1";
-                sql = sql + "=" +  "'" + strBeiJingYanSe1 + "'";
+                sql = sql + "=" +  "'" + SqlText(strBeiJingYanSe1) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2318,7 +2323,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strChaXunQiRiQi1 != "")
             {
                 sql = sql + sqlsplit + "ChaXunQiRiQi1";
-                sql = sql + "=" +  "'" + strChaXunQiRiQi1 + "'";
+                sql = sql + "=" +  "'" + SqlText(strChaXunQiRiQi1) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2331,7 +2336,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             if(strQianMingXinXi != "")
             {
                 sql = sql + sqlsplit + "QianMingXinXi";
-                sql = sql + "=" +  "'" + strQianMingXinXi + "'";
+                sql = sql + "=" +  "'" + SqlText(strQianMingXinXi) + "'";
                 sqlsplit = ","; 
             }
             else
@@ -2515,7 +2520,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
                 oDb.DataAccessManage.BeginTransaction();
                 
-                sSql = "DELETE FROM DW_MiMa  WHERE HangBiaoShi in (" + HangBiaoShis.ToString() + ")";
+                string[] ids = HangBiaoShis.Split(',');
+                for (int i = 0; i < ids.Length; i++)
+                    ids[i] = System.Convert.ToInt64(ids[i].Trim()).ToString();
+                sSql = "DELETE FROM DW_MiMa  WHERE HangBiaoShi in (" + string.Join(",", ids) + ")";
                 
                 oDb.DataAccessManage.ExecuteNonQuery(sSql);
                                      
