@@ -280,6 +280,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
                     dr = null;
 
                 }
+                else
+                {
+                    return "该行标识不存在！";
+                }
                 dsCur = null;
                 //--- 返回正确 ---
                 isNew = false;
@@ -657,7 +661,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
                 dr["GuoJiaMingCheng"] = strGuoJiaMingCheng.ToString();
 
 
-                if (isNew)
+                if (dr.RowState == DataRowState.Detached)
                 {
                     //--- 若是新增添加新的行 ---
                     dsSaveData.Tables[0].Rows.Add(dr);
@@ -665,6 +669,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 
                 //--- 写入数据库 ---
                 dbCur.DataAccessManage.UpdateDataSet((DataSet)dsSaveData, dsSaveData.Tables[0].TableName, dsSaveData.Tables[0].TableName);
+                isNew = false;
                 dbCur.DataAccessManage.Close();
                 dbCur.Clear();
                 dbCur = null;
