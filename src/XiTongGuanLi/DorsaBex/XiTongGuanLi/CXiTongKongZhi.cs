@@ -491,7 +491,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
                 Row["BeiYongZi"]=lngBeiYongZi.ToString();
                 Row["BeiYongZiFu"]=strBeiYongZiFu.ToString();
                 Row["CiXu"]=lngCiXu.ToString();
-              if (isNew)
+              if (Row.RowState == DataRowState.Detached)
               {
                  ds.Tables[0].Rows.Add(Row);
               }
