@@ -48,6 +48,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 			}
 			finally
 			{
+				if ( objDBBase != null )
+				{
+					objDBBase.DataAccessManage.Close();
+				}
 				objDBBase = null;
 				objDs = null;
 			}
