@@ -396,6 +396,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 					tmpRow=null;
 				}
+				if (ds==null || ds.Tables[0].Rows.Count<1){return "该标识不存在！";}
 				ds=null;
 				isNew = false;
 				return "";
@@ -565,6 +566,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 					tmpRow=null;
 				}
+				if (ds==null || ds.Tables[0].Rows.Count<1){return "该行标识不存在！";}
 				ds=null;
 				isNew = false;
 				return "";
@@ -1143,11 +1145,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 				tmpRow["ZuZhiJiGouDaiMa"]=strZuZhiJiGouDaiMa.ToString();
 				tmpRow["QianMingXinXi"]=strQianMingXinXi.ToString();
 				
-				if (isNew)
+				if (tmpRow.RowState==DataRowState.Detached)
 				{
 					ds.Tables[0].Rows.Add(tmpRow);
 				}
 				DBBaseTemp.DataAccessManage.UpdateDataSet(ds,ds.Tables[0].TableName,ds.Tables[0].TableName);
+				isNew = false;
 				DBBaseTemp.DataAccessManage.Close();
 				DBBaseTemp.Clear();				DBBaseTemp=null;
 				return "";
