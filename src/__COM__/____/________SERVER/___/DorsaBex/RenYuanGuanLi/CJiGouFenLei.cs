@@ -1113,6 +1113,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
                tmpRow = null;
             }
+            else
+            {
+               return "该行标识不存在！";
+            }
         		
             tmpTabSet = null;
             
@@ -1725,6 +1729,12 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
         	{
       		tmpInsertWhat = tmpInsertWhat + tmpBegin+ "QianMingXinXi";
       		tmpInsertValues = tmpInsertValues + tmpBegin+ "'" + strQianMingXinXi.Replace("'","''") + "'";
+      		tmpBegin=",";
+        	}
+        	if (lngSiYouZuYongHuBiaoShi!=-1) 
+        	{
+      		tmpInsertWhat = tmpInsertWhat + tmpBegin+ "siyouzuyonghubiaoshi";
+      		tmpInsertValues = tmpInsertValues + tmpBegin+ lngSiYouZuYongHuBiaoShi.ToString();
       		tmpBegin=",";
         	}
       	string tmpInsertSQL = " Insert into DW_JiGouFenLei ("
