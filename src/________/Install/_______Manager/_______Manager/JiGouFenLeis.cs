@@ -301,9 +301,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                         iJieDianJiBie = Convert.ToInt32(loDs.Tables[0].Rows[i]["JieDianJiBie"]);
                         if (iJieDianJiBie != -1)
                         {
-                            if (loDs.Tables[0].Rows[i]["ZhuGangWeiBiaoZhi"].ToString() != "")
+                            if (loDs.Tables[0].Rows[i]["ZhuGangWeiBiaoZhi"].ToString() == "1")
                             {
                                 iJieDianJiBie = Convert.ToInt32(loDs.Tables[0].Rows[i]["JieDianJiBie"]);
+                                break;
                             }
                         }
                     }
