@@ -380,6 +380,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
             {
                 if (TmpDs != null && TmpDs.Tables[0].Rows.Count > 0)
                 {
+                    NewData();
                     DataRow oDataRow = TmpDs.Tables[0].Rows[0];
                     if (oDataRow["HangBiaoShi"] != System.DBNull.Value && oDataRow["HangBiaoShi"].ToString() != "")
                     {
@@ -454,6 +455,10 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                         lngBanBenHao = System.Convert.ToInt64(oDataRow["BanBenHao"].ToString());
                     }
                     oDataRow = null;
+                }
+                else
+                {
+                    return "该行标识不存在！";
                 }
                 TmpDs = null;
                 isNew = false;
@@ -915,7 +920,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                 oDataRow["BeiYongZi"] = lngBeiYongZi.ToString();
                 oDataRow["BanBenHao"] = lngBanBenHao.ToString();
 
-                if (isNew)
+                if (oDataRow.RowState == DataRowState.Detached)
                 {
                     TmpDs.Tables[0].Rows.Add(oDataRow);
                 }
