@@ -549,6 +549,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 				}
 
 				dba.DataAccessManage.UpdateDataSet(ds, ds.Tables[0].TableName, ds.Tables[0].TableName);
+				isNew = false;
 						
 				//dba close
 				dba.DataAccessManage.Close();
