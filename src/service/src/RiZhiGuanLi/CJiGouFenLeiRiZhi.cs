@@ -917,6 +917,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                     tmpDs.Tables[0].Rows.Add(tmprow);
                 }
                 tmpDB.DataAccessManage.UpdateDataSet(tmpDs,tmpDs.Tables[0].TableName,tmpDs.Tables[0].TableName);
+                isNew=false;//是否新建
                 tmpDB.DataAccessManage.Close();
                 tmpDB.Clear();
                 tmpDB=null;
