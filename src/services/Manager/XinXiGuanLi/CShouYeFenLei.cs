@@ -1370,7 +1370,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 					drTemp["QiRiQi"]	= strQiRiQi.ToString();
 				else
 					drTemp["QiRiQi"]	= System.DBNull.Value;
-				if(isNew)
+				if(drTemp.RowState == DataRowState.Detached)
 					tDataset.Tables[0].Rows.Add(drTemp);
                 tCDBBase.DataAccessManage.UpdateDataSet(tDataset, tDataset.Tables[0].TableName, tDataset.Tables[0].TableName);
                 tCDBBase.DataAccessManage.Close();
