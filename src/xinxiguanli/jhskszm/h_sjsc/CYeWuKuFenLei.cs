@@ -693,12 +693,13 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
         drowCur["BeiYongZi"] = lngBeiYongZi.ToString();
         drowCur["BeiYongZiFu"] = strBeiYongZiFu.ToString();
 
-        if (isNew)
+        if (drowCur.RowState == DataRowState.Detached)
         {
           dstDataSetCur.Tables[0].Rows.Add(drowCur);
         }
 
         tmpDBBase.DataAccessManage.UpdateDataSet(dstDataSetCur, dstDataSetCur.Tables[0].TableName, dstDataSetCur.Tables[0].TableName);
+        isNew = false;
         tmpDBBase.DataAccessManage.Close();
         tmpDBBase.Clear();
         tmpDBBase = null;
