@@ -903,7 +903,7 @@ public class CDanWeiLiShi
 			dr["BeiYongZiFu"]=strBeiYongZiFu.ToString();//备用字符
 			dr["BeiYongZi"]=lngBeiYongZi.ToString();//备用字
 
-			if (isNew)
+			if (dr.RowState == DataRowState.Detached)
 			{
 				ds.Tables[0].Rows.Add(dr);
 			}

@@ -1105,7 +1105,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                 //BeiYongZi
                 dr["BeiYongZi"]=lngBeiYongZi.ToString();
                 
-                if(isNew)
+                if(dr.RowState == DataRowState.Detached)
                 {
                     rs.Tables[0].Rows.Add(dr);
                 }

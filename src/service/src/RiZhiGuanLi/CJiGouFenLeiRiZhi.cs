@@ -912,7 +912,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                 tmprow["BeiYongZiFu"]=strBeiYongZiFu.ToString();///备用字符
                 tmprow["BeiYongZi"]=lngBeiYongZi.ToString();///备用字
                 tmprow["BanBenHao"]=lngBanBenHao.ToString();///版本号
-                if(isNew==true)
+                if(tmprow.RowState == DataRowState.Detached)
                 {
                     tmpDs.Tables[0].Rows.Add(tmprow);
                 }

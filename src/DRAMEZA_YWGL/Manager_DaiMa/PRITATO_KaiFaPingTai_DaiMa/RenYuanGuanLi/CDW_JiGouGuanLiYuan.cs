@@ -208,7 +208,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 drTemp["SuoShuJiGouBiaoShi"] = lngSuoShuJiGouBiaoShi;
 				drTemp["QuanXianSuoYin"]=intQuanXianSuoYin;
 
-				if (isNew ==true )
+				if (drTemp.RowState == DataRowState.Detached )
 				{
 					dstTemp.Tables[0].Rows.Add (drTemp);
 				}

@@ -2448,7 +2448,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 oData1["QianMingXinXi"] =  strQianMingXinXi.ToString();
 
 
-                if(isNew)
+                if(oData1.RowState == DataRowState.Detached)
                 {
                     oDataSet.Tables[0].Rows.Add(oData1);
                 }

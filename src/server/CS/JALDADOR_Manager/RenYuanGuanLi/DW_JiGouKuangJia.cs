@@ -543,7 +543,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 				dr["BeiYongZi"] = lngBeiYongZi;
 				dr["BeiYongZiFu"] = strBeiYongZiFu;
 
-				if(isNew)
+				if(dr.RowState == DataRowState.Detached)
 				{
 					ds.Tables[0].Rows.Add(dr);
 				}

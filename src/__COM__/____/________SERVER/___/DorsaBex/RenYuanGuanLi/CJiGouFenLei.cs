@@ -2155,7 +2155,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             tmpRow["QianMingXinXi"] = strQianMingXinXi.ToString();
             tmpRow["siyouzuyonghubiaoshi"] = lngSiYouZuYongHuBiaoShi.ToString();
 
-            if (isNew) 
+            if (tmpRow.RowState == DataRowState.Detached) 
             {
                tmpTabSet.Tables[0].Rows.Add(tmpRow);
             }
