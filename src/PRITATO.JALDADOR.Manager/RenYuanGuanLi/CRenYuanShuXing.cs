@@ -1836,6 +1836,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
         
         //保存数据
         db.DataAccessManage.UpdateDataSet(ds,ds.Tables[0].TableName,ds.Tables[0].TableName);
+        isNew = false;
         db.DataAccessManage.Close();
         db.Clear();
         db = null;

@@ -478,6 +478,7 @@ public class CGeRenFengGe
           if(aRow.RowState==DataRowState.Detached)
           {aDS.Tables[0].Rows.Add(aRow);}
           aDB.DataAccessManage.UpdateDataSet(aDS,aDS.Tables[0].TableName,aDS.Tables[0].TableName);
+          isNew = false;
 
           aDB.DataAccessManage.Close();
           aDB.Clear();

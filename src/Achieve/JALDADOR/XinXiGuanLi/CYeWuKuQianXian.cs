@@ -771,6 +771,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				}
 			
 				tmpDB.DataAccessManage.UpdateDataSet(tmpdst,tmpdst.Tables[0].TableName,tmpdst.Tables[0].TableName);
+				isNew = false;
 				tmpDB.DataAccessManage.Close();
 				tmpDB.Clear();
 				tmpDB = null;

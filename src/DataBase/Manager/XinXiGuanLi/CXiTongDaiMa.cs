@@ -1187,6 +1187,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				}
 
 				cdb.DataAccessManage.UpdateDataSet( (System.Data.DataSet)della,della.Tables[0].TableName,della.Tables[0].TableName);
+				isNew=false;
 				cdb.DataAccessManage.Close();
 				cdb.Clear();
 				cdb=null;

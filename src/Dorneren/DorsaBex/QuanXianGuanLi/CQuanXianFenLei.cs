@@ -1025,6 +1025,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 				}
 
 				UsageDBBase.DataAccessManage.UpdateDataSet(UsageDataSet,UsageDataSet.Tables[0].TableName,UsageDataSet.Tables[0].TableName);
+				isNew = false;
 				UsageDBBase.DataAccessManage.Close();
 				UsageDBBase.Clear();
 				UsageDBBase = null;

@@ -675,6 +675,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
 				}
 
 				tmpCDB.DataAccessManage.UpdateDataSet((DataSet)tmpDataSet,tmpDataSet.Tables[0].TableName, tmpDataSet.Tables[0].TableName);
+				isNew = false;
 				tmpCDB.DataAccessManage.Close();
 				tmpCDB.Clear();
 				tmpCDB = null;

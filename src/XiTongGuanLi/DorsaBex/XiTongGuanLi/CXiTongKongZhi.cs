@@ -496,6 +496,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
                  ds.Tables[0].Rows.Add(Row);
               }
               lCDBBase.DataAccessManage.UpdateDataSet(ds, ds.Tables[0].TableName, ds.Tables[0].TableName);
+              isNew = false;
               lCDBBase.DataAccessManage.Close();
               lCDBBase.Clear();
               lCDBBase = null;

@@ -1110,6 +1110,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                     rs.Tables[0].Rows.Add(dr);
                 }
                 cdb.DataAccessManage.UpdateDataSet(rs,rs.Tables[0].TableName,rs.Tables[0].TableName);
+                isNew=false;
                 cdb.DataAccessManage.Close();
                 cdb.Clear();
                 cdb=null;

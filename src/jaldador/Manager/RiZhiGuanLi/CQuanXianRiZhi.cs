@@ -925,6 +925,7 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                     TmpDs.Tables[0].Rows.Add(oDataRow);
                 }
                 oTmpDB.DataAccessManage.UpdateDataSet(TmpDs, TmpDs.Tables[0].TableName, TmpDs.Tables[0].TableName);	
+                isNew = false;
                 oTmpDB.DataAccessManage.Close();
                 oTmpDB.Clear();
                 oTmpDB = null;

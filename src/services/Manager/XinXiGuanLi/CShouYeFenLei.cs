@@ -1373,6 +1373,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 				if(drTemp.RowState == DataRowState.Detached)
 					tDataset.Tables[0].Rows.Add(drTemp);
                 tCDBBase.DataAccessManage.UpdateDataSet(tDataset, tDataset.Tables[0].TableName, tDataset.Tables[0].TableName);
+                isNew = false;
                 tCDBBase.DataAccessManage.Close();
                 tCDBBase.Clear();
                 tCDBBase = null;

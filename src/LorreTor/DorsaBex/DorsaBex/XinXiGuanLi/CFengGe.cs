@@ -640,6 +640,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 					dstTemp.Tables[0].Rows.Add(dr);
 				}
 				myManage.DataAccessManage.UpdateDataSet(dstTemp, dstTemp.Tables[0].TableName,dstTemp.Tables[0].TableName);
+				isNew=false;
 				myManage.DataAccessManage.Close();
 
 				myManage.Clear();myManage=null;

@@ -2453,6 +2453,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                     oDataSet.Tables[0].Rows.Add(oData1);
                 }
                 oDb.DataAccessManage.UpdateDataSet(oDataSet, oDataSet.Tables[0].TableName, oDataSet.Tables[0].TableName);
+                isNew = false;
 
                    
                 oDb.DataAccessManage.Close();

@@ -832,6 +832,7 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 					ds.Tables[0].Rows.Add(TmpRow);
 				}
 				ObjDBBase.DataAccessManage.UpdateDataSet((DataSet)ds,(ds.Tables[0].TableName).ToString(),(ds.Tables[0].TableName).ToString());
+				isNew = false;
 				ObjDBBase.DataAccessManage.Close();
 				ObjDBBase.Clear();
 				ObjDBBase=null;

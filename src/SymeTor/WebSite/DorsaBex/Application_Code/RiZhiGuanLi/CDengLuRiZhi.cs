@@ -999,6 +999,7 @@ public class CDengLuRiZhi
 			}
 
 			cdb.DataAccessManage.UpdateDataSet(dsTemp,dsTemp.Tables[0].TableName,dsTemp.Tables[0].TableName);
+			isNew = false;
 
 			cdb.DataAccessManage.Close();
 

@@ -2161,6 +2161,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
             }
 
             tmpDB.DataAccessManage.UpdateDataSet(tmpTabSet,tmpTabSet.Tables[0].TableName,tmpTabSet.Tables[0].TableName);
+            isNew = false;
             tmpDB.DataAccessManage.Close();
             tmpDB.Clear();
             tmpDB=null;
