@@ -530,6 +530,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
                     tmpRow = null;
                 }
+                else
+                {
+                    return "该行标识不存在！";
+                }
 
                 ds = null;
                 isNew = false;

@@ -431,6 +431,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                         this.strBiaoTi = dr["BiaoTi"].ToString();
                     dr = null;
                 }
+                else
+                {
+                    return "该行标识不存在！";
+                }
                 dstCheck = null;
                 isNew = false;
                 return "";

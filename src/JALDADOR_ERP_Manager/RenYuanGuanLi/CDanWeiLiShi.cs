@@ -381,6 +381,10 @@ public class CDanWeiLiShi
 
 					dr=null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 			}
 			ds=null;
 			isNew=false;//修改数据

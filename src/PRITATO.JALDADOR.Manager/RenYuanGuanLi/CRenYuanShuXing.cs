@@ -890,6 +890,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 					row = null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 			}
 			catch( System.Exception err )
 			{

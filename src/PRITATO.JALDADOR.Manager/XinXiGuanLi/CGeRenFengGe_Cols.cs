@@ -226,6 +226,10 @@ public class CGeRenFengGe
                 }
                 aRow=null;
               }
+              else
+              {
+                  return "该行标识不存在！";
+              }
               aDS =null;
            }
            isNew = false;

@@ -268,6 +268,10 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 					}
 					objDataRow=null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				objDataSet=null;
 				this.isNew=false;
                 return "";

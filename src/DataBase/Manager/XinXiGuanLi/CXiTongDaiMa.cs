@@ -481,6 +481,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 					}
 			
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				isNew=false;
 				return "";
 			}

@@ -429,6 +429,10 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi //权限分类 类
 					}
 					QuanXianFenLeiRow=null ;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				QuanXianFenLeiSet = null ;
 
 				isNew = false;

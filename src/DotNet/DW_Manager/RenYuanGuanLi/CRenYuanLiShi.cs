@@ -488,6 +488,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                     }
                     tmpRow = null;
                 }
+                else
+                {
+                    return "该行标识不存在！";
+                }
                 tmpRs = null;
                 isNew = false;
                 return "";

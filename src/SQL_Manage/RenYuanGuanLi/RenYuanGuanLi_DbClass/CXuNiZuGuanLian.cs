@@ -221,6 +221,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 
             }
+            else
+            {
+                return "该行标识不存在！";
+            }
             dts = null;
             isNew = false;
             return "";

@@ -204,6 +204,10 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
                         aRow = null;                       
 
                     }
+                    else
+                    {
+                        return "该行标识不存在！";
+                    }
                     ds = null;
                     isNew = false;
                     return "";

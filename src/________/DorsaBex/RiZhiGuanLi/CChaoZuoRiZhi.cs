@@ -512,6 +512,10 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
                         }
                         dr =null;
                     }
+                    else
+                    {
+                        return "该行标识不存在！";
+                    }
                     rs=null;
                     isNew=false;
                     return "";

@@ -373,6 +373,10 @@ namespace PRITATO.JALDADOR.Manager.RiZhiGuanLi
 						}/// 版本号
                         dr=null;
                     }
+                    else
+                    {
+                        return "该行标识不存在！";
+                    }
                 }
                 tmpDS=null;
                 isNew=false;//是否新建

@@ -645,6 +645,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 						strQiRiQi = drTemp["QiRiQi"].ToString();
 					drTemp =null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				tDataset = null;
 				isNew = false;
 				return ""; 

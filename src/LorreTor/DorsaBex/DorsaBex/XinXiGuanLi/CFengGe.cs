@@ -267,6 +267,10 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 						}
 						dr=null;
 					}
+					else
+					{
+						return "该行标识不存在！";
+					}
                     dstTemp=null;
 					isNew=false;
 					return "";

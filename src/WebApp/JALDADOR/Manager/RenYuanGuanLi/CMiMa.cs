@@ -1407,6 +1407,10 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                     } 
                     oData1 = null;
                 }
+                else
+                {
+                    return "该行标识不存在！";
+                }
                 oDataSet = null;
                 
                 isNew = false;

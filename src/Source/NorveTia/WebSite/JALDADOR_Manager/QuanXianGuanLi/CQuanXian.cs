@@ -433,6 +433,10 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 					}
 					tmpRow=null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				ds=null;
 				isNew=false;
 				return "";

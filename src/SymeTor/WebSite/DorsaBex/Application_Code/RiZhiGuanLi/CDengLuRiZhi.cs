@@ -417,6 +417,10 @@ public class CDengLuRiZhi
 						lngDengLuFangShi = System.Convert.ToInt64(tmpRow["DengLuFangShi"].ToString());
 					}
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
 				
 				dsTemp = null;
 				
