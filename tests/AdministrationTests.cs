@@ -88,6 +88,12 @@ public class AdministrationTests {
 
 			Assert.Equal ("取得数据出错！", admins.SetShengXiao ("8012", "8099", "1"));
 			Assert.Equal ("请求错误！", admins.SetShengXiao ("8012", "8011", "3"));
+
+			Db.Exec ("update DW_GuanLiYuan set ZhuangTai=1");
+			CheckUser user = new CheckUser ();
+			bool isAdmin = false;
+			Assert.False (user.CheckAdministrator ("Administrator", "8099", ref isAdmin));
+			Assert.Equal ("系统管理员已经启用，administrator帐号禁用。", user.strTagOut);
 		}
 		finally {
 			Db.Exec ("delete from DW_GuanLiYuan; insert into DW_GuanLiYuan (HangBiaoShi,BiaoShi,ZhuangTai) values (2,2,1)");
@@ -135,6 +141,8 @@ public class AdministrationTests {
 		Assert.Equal ("本人权,单位权,组权", CQuanXians.GetQuanXianMingChengs (Db.S, "7001", "1"));
 		Assert.Equal (own.BiaoShi + "," + unit.BiaoShi + "," + group.BiaoShi, CQuanXians.GetQuanXianBiaoShis (Db.S, "7001", "1"));
 		Assert.Equal ("本人权,单位权,组权", CQuanXians.GetQuanXianMingChengs (Db.S, granted));
+		granted.Remove (0);
+		Assert.Equal (2, CQuanXians.GetQuanXianMingChengs (Db.S, granted).Split (',').Length);
 		Assert.Equal ("过期权", CQuanXians.GetQuanXianMingCheng (expired.BiaoShi.ToString (), Db.S));
 		Assert.Empty (new CQuanXians (Db.S).GetHtQuanXian ("7001", "1) or (1=1"));
 

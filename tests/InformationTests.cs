@@ -198,5 +198,8 @@ public class InformationTests {
 		Assert.Equal ("2026-12-10 09:30:00", opened.SheZhiShiJian);
 		Assert.Equal ("", opened.DeleteData (yiJu.HangBiaoShi.ToString ()));
 		Assert.Equal ("0", Db.Scalar ("select count(*) from G_DingMiYiJu where GuanLianBiaoShi=7501"));
+		Assert.Equal ("该行标识不存在！", new CDingMiYiJu (Db.S).OpenData (yiJu.HangBiaoShi));
+		Assert.Equal ("", opened.SaveData ());
+		Assert.Equal ("1", Db.Scalar ("select count(*) from G_DingMiYiJu where GuanLianBiaoShi=7501"));
 	}
 }

@@ -57,6 +57,11 @@ public class OrganisationTests {
 		CJiGouFenLeis nodes = new CJiGouFenLeis ();
 
 		Assert.Equal (3, nodes.GetJieDianJiBie (6101));
+		Node (2, 5104, 6102, "钱七", 5101, 5102);
+		Node (2, 5105, 6102, "钱七", 5101);
+		Node (2, 5106, 6102, "钱七", 5101, 5102);
+		Db.Exec ("update DW_JiGouFenLei set ZhuGangWeiBiaoZhi=1 where JieDianBiaoShi=5105");
+		Assert.Equal (1, nodes.GetJieDianJiBie (6102));
 		Assert.Equal ("一处", CJiGouFenLeis.GetMingCheng ("5102"));
 		Assert.Equal ("5103", nodes.GetJieDianBiaoShisByBiaoShi ("6101"));
 		string ids = "", names = "";
@@ -114,6 +119,10 @@ public class OrganisationTests {
 		Assert.Equal ("三处", Assert.Single (children.Select ()) ["MingCheng"]);
 		Assert.Equal ("周九", Assert.Single (tree.GetChildNodeData ((int)sub.HangBiaoShi).Tables [0].Select ()) ["MingCheng"]);
 		Assert.Null (tree.GetChildNodeData (-5));
+		CJiGouFenLei third = Node (0, 5304, 205304, "三科", 5301, 5302);
+		Node (2, 5305, 6302, "吴十", 5301, 5302);
+		Db.Exec ("update DW_JiGouFenLei set SanJiDanWeiBiaoShi=5304, SanJiDanWeiJieDianBiaoShi=5304 where JieDianBiaoShi in (5304,5305)");
+		Assert.Equal ("吴十", Assert.Single (tree.GetChildNodeData ((int)third.HangBiaoShi).Tables [0].Select ()) ["MingCheng"]);
 
 		Db.Exec ("insert into G_QuanXianFenLei (HangBiaoShi,BiaoShi,YiJiFenLeiBiaoShi,ErJiFenLeiBiaoShi,XianShi,CiXu) values (9301,9301,9301,-1,1,1),(9302,9302,9301,9302,1,1)");
 		CBaseTree fenLei = new CBaseTree (Db.S, "G_QuanXianFenLei", "*");

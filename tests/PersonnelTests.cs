@@ -53,6 +53,8 @@ public class PersonnelTests {
 		person.BiaoShi = biaoShi;
 		person.RenYuanMingCheng = "王五";
 		Assert.Equal ("", person.SaveData ());
+		Assert.Equal ("", person.SaveData ());
+		Assert.Equal ("1", Db.Scalar ("select count(*) from DW_RenYuanLieBiao where BiaoShi=" + biaoShi));
 		CRenYuanLieBiao opened = new CRenYuanLieBiao (Db.S);
 		Assert.Equal ("", opened.OpenData (biaoShi.ToString ()));
 		Assert.Equal ("王五", opened.RenYuanMingCheng);
