@@ -1,569 +1,932 @@
 using System;
-using System.Collections;
 using System.Data;
-
-
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls; 
+using PRITATO.DataAccess;
+using PRITATO.Command;
+using PRITATO.JALDADOR.Manager;
+ 
 namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 {
 	/// <summary>
-	/// 管理员操作权限分类类。
+	///G_QuanXian 的摘要说明
 	/// </summary>
-	public class CQuanXians
+	public class CQuanXian
 	{
 		
-		//系统
-		public const string XiTongGuanLiQuan  = "系统管理权";
-		public const string YongHuGuanLiQuan  =	"用户管理权";
-		public const string DingMiGuanLiQuan  =	"定密管理权";
-		public const string AnQuanJianChaGuanLiQuan	=	"安全检查权";
+		private long lngHangBiaoShi=-1;
+		private long lngQuanXianBiaoShi=-1;
+		private long lngLeiBieBiaoShi=-1;
+		private long lngDuiXiangBiaoShi=-1;
+		private long lngDuiXiangJieDianBiaoShi=-1;
+		private long lngDuiXiangLeiXing=-1;
+		private long lngDuiXiangJiBie=-1;
+		private long lngCiXu=-1;
+		private string strKaiShiRiQi="";
+		private string strJieShuRiQi="";
+		private long lngBanBenHao=-1;
+		private string strBeiYongZiFu="";
+		private long lngBeiYongZi=-1;
+		private long lngShiFouShengXiao=-1;
+		private long lngXiangGuanRenBiaoShi=-1;
+		private long lngCaoZuoFangShi=-1;
+		private string strQianMingXinXi="";
+		private bool isNew=true;
+		private string strCurFuWuQiBiaoShi="";
+
+
+		public CQuanXian(string FuWuQiBiaoShi)
+		{
+			strCurFuWuQiBiaoShi=FuWuQiBiaoShi;
+		}
+
+		/// <summary>
+		///行标识
+		/// </summary>
+		public long HangBiaoShi
+		{
+			get
+			{
+				return lngHangBiaoShi;
+			}
+			set
+			{
+				lngHangBiaoShi=value;
+			}
+		}
 		
-		#region 定义成员变量
 		/// <summary>
-		/// 当前用户所在数据库的服务器标识。
+		///权限标识
 		/// </summary>
-		private string strCurFuWuQiBiaoShi;
-
-		/// <summary>
-		/// 数据表名
-		/// </summary>
-		private string strBiaoMingCheng;
-
-		/// <summary>
-		/// 集成标识（格式: 1，3，4）。
-		/// </summary>
-		private string strJiChengBiaoShis = "";
-		#endregion
-		#region 构造函数
-		/// <summary>
-		/// 创建CQuanXian实例
-		/// </summary>
-		public CQuanXians(string FuWuQiBiaoShi)
+		public long QuanXianBiaoShi
 		{
-			strCurFuWuQiBiaoShi = FuWuQiBiaoShi;
-			strBiaoMingCheng = "G_QuanXian";
+			get
+			{
+				return lngQuanXianBiaoShi;
+			}
+			set
+			{
+				lngQuanXianBiaoShi=value;
+			}
 		}
-
-		/// <summary>
-		/// 创建CQuanXian实例
-		/// 业务库代码
-		/// 操作类型标识
-		/// </summary>
-		public CQuanXians(string YeWuKuDaiMa,bool flage)
-		{
-            strCurFuWuQiBiaoShi = PRITATO.JALDADOR.Manager.XinXiGuanLi.CYeWuKuFenLeis.GetFuWuQiBiaoShi(YeWuKuDaiMa);
-			strBiaoMingCheng = "G_QuanXian";
-		}
-		#endregion
 		
-
-
-		#region 属性定义
 		/// <summary>
-		/// 设置获取集成标识。
+		///类别标识
 		/// </summary>
-		public string JiChengBiaoShis
+		public long LeiBieBiaoShi
 		{
-			get{return strJiChengBiaoShis;}
-			set{strJiChengBiaoShis = value;}
+			get
+			{
+				return lngLeiBieBiaoShi;
+			}
+			set
+			{
+				lngLeiBieBiaoShi=value;
+			}
 		}
-		#endregion	
-
-		#region 公用函数
+		
 		/// <summary>
-		/// 获取当前人员对象的所有的权限
+		///对象标识
 		/// </summary>
-		/// <param name="asUserBiaoShi">当前人员的标识</param>
-		/// <param name="alUserJieJiBie">当前人员的结点级别</param>
-		/// <returns>哈希表</returns>
-		public Hashtable GetHtQuanXian(string asUserBiaoShi,string alUserJieJiBie)
+		public long DuiXiangBiaoShi
 		{
-			Hashtable htQuanXian = new Hashtable();
-			if(strJiChengBiaoShis=="")
+			get
 			{
-				PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis objJiGouFenLei = new PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis();
-				strJiChengBiaoShis = objJiGouFenLei.GetJiChengBiaoShis(asUserBiaoShi);			
+				return lngDuiXiangBiaoShi;
 			}
-			string strSql = "Select Distinct QuanXianBiaoShi From {0} Where DuiXiangBiaoShi  in ({1})  And DuiXiangJiBie >= {2}";
-			strSql += " And ShiFouShengXiao=1 and KaiShiRiQi <= '{3}' And JieShuRiQi >='{3}'";
-			string strJiCheng;
-			string strJieJiBie;
-			if(!TryJoinIds(strJiChengBiaoShis, out strJiCheng) || !TryJoinIds(alUserJieJiBie, out strJieJiBie))
-				return htQuanXian;
-			strSql = string.Format(strSql,strBiaoMingCheng,strJiCheng,strJieJiBie,DateTime.Now.ToString("yyyy-MM-dd"));
-			DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, strBiaoMingCheng,strCurFuWuQiBiaoShi);
-			if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
+			set
 			{
-				for(int i=0;i<dsQuanXian.Tables[0].Rows.Count;i++)
-				{
-					if(dsQuanXian.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString()!="")
-					{
-						htQuanXian.Add(i,dsQuanXian.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString());
-					}
-				}
+				lngDuiXiangBiaoShi=value;
 			}
-			return htQuanXian;
 		}
-
+		
 		/// <summary>
-		/// 获取当前人员对象的所有的权限名称
+		///对象节点标识
 		/// </summary>
-		public static string GetQuanXianMingChengs(string asFuWuQiBiaoShi,Hashtable htQuanXian)
-		{		
-			string strReturn="";
-			if((htQuanXian!=null)&&(htQuanXian.Count>0))
+		public long DuiXiangJieDianBiaoShi
+		{
+			get
 			{
-				string strQuanXianBiaoShi="";	
-				foreach(object objQuanXian in htQuanXian.Values)
-				{
-					if(strQuanXianBiaoShi=="")
-					{
-						strQuanXianBiaoShi=objQuanXian.ToString();
-					}
-					else
-					{
-						strQuanXianBiaoShi=strQuanXianBiaoShi+","+objQuanXian.ToString();
-					}
-				}
-				try
-				{
-					if(strQuanXianBiaoShi!="")
-					{
-						string strSql = "Select Distinct MingCheng From G_QuanXianFenLei Where BiaoShi in ("+JoinIds(strQuanXianBiaoShi)+") ";		
-						DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, "G_QuanXianFenLei",asFuWuQiBiaoShi);
-						if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
-						{
-							for(int i=0;i<dsQuanXian.Tables[0].Rows.Count;i++)
-							{
-								if(dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString()!="")
-								{
-									if(strReturn=="")
-									{
-										strReturn = dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString();
-									}
-									else
-									{
-										strReturn = strReturn+","+dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString();										
-									}
-								}
-							}
-						}
-					}				
-				}
-				catch
-				{
-					strReturn="";
-				}
+				return lngDuiXiangJieDianBiaoShi;
 			}
-			return strReturn;
+			set
+			{
+				lngDuiXiangJieDianBiaoShi=value;
+			}
 		}
-
+		
 		/// <summary>
-		/// 根据人员的权限名称串
+		///对象类型
 		/// </summary>
-		/// <param name="asFuWuQiBiaoShi"></param>
-		/// <param name="asUserBiaoShi"></param>
-		/// <param name="alUserJieJiBie"></param>
-		/// <returns></returns>
-		public static string GetQuanXianMingChengs(string asFuWuQiBiaoShi, string asUserBiaoShi,string alUserJieJiBie)
-		{		
-			string strReturn="";
+		public long DuiXiangLeiXing
+		{
+			get
+			{
+				return lngDuiXiangLeiXing;
+			}
+			set
+			{
+				lngDuiXiangLeiXing=value;
+			}
+		}
+		
+		/// <summary>
+		///对象级别
+		/// </summary>
+		public long DuiXiangJiBie
+		{
+			get
+			{
+				return lngDuiXiangJiBie;
+			}
+			set
+			{
+				lngDuiXiangJiBie=value;
+			}
+		}
+		
+		/// <summary>
+		///次序
+		/// </summary>
+		public long CiXu
+		{
+			get
+			{
+				return lngCiXu;
+			}
+			set
+			{
+				lngCiXu=value;
+			}
+		}
+		
+		/// <summary>
+		///开始日期
+		/// </summary>
+		public string KaiShiRiQi
+		{
+			get
+			{
+				return strKaiShiRiQi;
+			}
+			set
+			{
+				strKaiShiRiQi=value;
+			}
+		}
+		
+		/// <summary>
+		///结束日期
+		/// </summary>
+		public string JieShuRiQi
+		{
+			get
+			{
+				return strJieShuRiQi;
+			}
+			set
+			{
+				strJieShuRiQi=value;
+			}
+		}
+		
+		/// <summary>
+		///版本号
+		/// </summary>
+		public long BanBenHao
+		{
+			get
+			{
+				return lngBanBenHao;
+			}
+			set
+			{
+				lngBanBenHao=value;
+			}
+		}
+		
+		/// <summary>
+		///备用字符
+		/// </summary>
+		public string BeiYongZiFu
+		{
+			get
+			{
+				return strBeiYongZiFu;
+			}
+			set
+			{
+				strBeiYongZiFu=value;
+			}
+		}
+		
+		/// <summary>
+		///备用值
+		/// </summary>
+		public long BeiYongZi
+		{
+			get
+			{
+				return lngBeiYongZi;
+			}
+			set
+			{
+				lngBeiYongZi=value;
+			}
+		}
+		
+		/// <summary>
+		///是否生效
+		/// </summary>
+		public long ShiFouShengXiao
+		{
+			get
+			{
+				return lngShiFouShengXiao;
+			}
+			set
+			{
+				lngShiFouShengXiao=value;
+			}
+		}
+		
+		/// <summary>
+		///相关人标识
+		/// </summary>
+		public long XiangGuanRenBiaoShi
+		{
+			get
+			{
+				return lngXiangGuanRenBiaoShi;
+			}
+			set
+			{
+				lngXiangGuanRenBiaoShi=value;
+			}
+		}
+		
+		/// <summary>
+		///操作方式
+		/// </summary>
+		public long CaoZuoFangShi
+		{
+			get
+			{
+				return lngCaoZuoFangShi;
+			}
+			set
+			{
+				lngCaoZuoFangShi=value;
+			}
+		}
+		
+		/// <summary>
+		///签名信息
+		/// </summary>
+		public string QianMingXinXi
+		{
+			get
+			{
+				return strQianMingXinXi;
+			}
+			set
+			{
+				strQianMingXinXi=value;
+			}
+		}
+ 
+        /// <summary>
+        /// 新建数据
+        /// </summary>
+        /// <returns></returns>
+		public string NewData()
+		{
+			string strTempOut;
 			try
 			{
-				PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis objJiGouFenLei = new PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis();
-				string strJiChengBiaoShis = objJiGouFenLei.GetJiChengBiaoShis(asUserBiaoShi);	
-				string strSql = "Select Distinct QuanXianBiaoShi,G_QuanXianFenLei.MingCheng From G_QuanXian left join G_QuanXianFenLei on QuanXianBiaoShi=G_QuanXianFenLei.BiaoShi  Where DuiXiangBiaoShi  in ({1})  And DuiXiangJiBie >= {2}";
-				strSql += " And ShiFouShengXiao=1 and KaiShiRiQi <= '{3}' And JieShuRiQi >='{3}'";
-				strSql = string.Format(strSql,"G_QuanXian",JoinIds(strJiChengBiaoShis),JoinIds(alUserJieJiBie),DateTime.Now.ToString("yyyy-MM-dd"));
-				DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, "G_QuanXian",asFuWuQiBiaoShi);
-				if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
-				{
-					for(int i=0;i<dsQuanXian.Tables[0].Rows.Count;i++)
-					{
-						if(dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString()!="")
-						{
-							if(strReturn=="")
-							{
-								strReturn = dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString();
-							}
-							else
-							{
-								strReturn = strReturn+","+dsQuanXian.Tables[0].Rows[i]["MingCheng"].ToString();										
-							}
-						}
-					}
-				}
+				isNew=true;
+				lngHangBiaoShi=-1;
+				lngQuanXianBiaoShi=-1;
+				lngLeiBieBiaoShi=-1;
+				lngDuiXiangBiaoShi=-1;
+				lngDuiXiangJieDianBiaoShi=-1;
+				lngDuiXiangLeiXing=-1;
+				lngDuiXiangJiBie=-1;
+				lngCiXu=-1;
+				strKaiShiRiQi="";
+				strJieShuRiQi="";
+				lngBanBenHao=-1;
+				strBeiYongZiFu="";
+				lngBeiYongZi=-1;
+				lngShiFouShengXiao=-1;
+				lngXiangGuanRenBiaoShi=-1;
+				lngCaoZuoFangShi=-1;
+				strQianMingXinXi="";
+				strTempOut="";
+				return strTempOut;
 			}
-			catch
+			catch(Exception e)
 			{
-				strReturn="";
+				return e.Message;
 			}
-			return strReturn;
 		}
 
-
-		
-		/// <summary>
-		/// 根据人员的权限标识串
-		/// </summary>
-		/// <param name="asFuWuQiBiaoShi"></param>
-		/// <param name="asUserBiaoShi"></param>
-		/// <param name="asUserJieDianJiBie"></param>
-		/// <returns></returns>
-		public static string GetQuanXianBiaoShis(string asFuWuQiBiaoShi, string asUserBiaoShi,string asUserJieDianJiBie)
-		{		
-			string strReturn="";
+        /// <summary>
+        /// 根据行标识打开数据
+        /// </summary>
+        /// <param name="alHangBiaoShi">行标识</param>
+        /// <returns></returns>
+		public string OpenData(long alHangBiaoShi)
+		{
+			lngHangBiaoShi=alHangBiaoShi;
+			if(lngHangBiaoShi==-1)
+			{
+				return "该行标识不存在！";
+			}
+			DataSet ds=null;
+			string sql;
+			sql=" SELECT HangBiaoShi,QuanXianBiaoShi,LeiBieBiaoShi,DuiXiangBiaoShi,DuiXiangJieDianBiaoShi,";
+			sql=sql+"DuiXiangLeiXing,DuiXiangJiBie,CiXu,KaiShiRiQi,JieShuRiQi,BanBenHao,BeiYongZiFu,BeiYongZi,";
+			sql=sql+"ShiFouShengXiao,XiangGuanRenBiaoShi,CaoZuoFangShi,QianMingXinXi";
+			sql=sql+" FROM G_QuanXian";
+			sql=sql+" WHERE HangBiaoShi="+lngHangBiaoShi.ToString()+" Order By HangBiaoShi ";
+			CDBBase objDBBase=new CDBBase(strCurFuWuQiBiaoShi);
+			objDBBase.DataAccessManage.Open();
+			ds=objDBBase.DataAccessManage.ExecuteDataset(sql,"G_QuanXian");
+			objDBBase.DataAccessManage.Close();
+			objDBBase.Clear();
+			objDBBase=null;
 			try
 			{
-				PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis objJiGouFenLei = new PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis();
-				string strJiChengBiaoShis = objJiGouFenLei.GetJiChengBiaoShis(asUserBiaoShi);	
-				string strSql = "Select Distinct QuanXianBiaoShi,G_QuanXianFenLei.MingCheng From G_QuanXian left join G_QuanXianFenLei on QuanXianBiaoShi=G_QuanXianFenLei.BiaoShi  Where DuiXiangBiaoShi  in ({1})  And DuiXiangJiBie >= {2}";
-				strSql += " And ShiFouShengXiao=1 and KaiShiRiQi <= '{3}' And JieShuRiQi >='{3}'";
-				strSql = string.Format(strSql,"G_QuanXian",JoinIds(strJiChengBiaoShis),JoinIds(asUserJieDianJiBie),DateTime.Now.ToString("yyyy-MM-dd"));
-				DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, "G_QuanXian",asFuWuQiBiaoShi);
-				if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
+				if(ds!=null&&ds.Tables[0].Rows.Count>0)
 				{
-					for(int i=0;i<dsQuanXian.Tables[0].Rows.Count;i++)
+                    System.Data.DataRow tmpRow = ds.Tables[0].Rows[0];
+					if((tmpRow["HangBiaoShi"]!=System.DBNull.Value)&&(tmpRow["HangBiaoShi"].ToString()!=""))
 					{
-						if(dsQuanXian.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString()!="")
-						{
-							if(strReturn=="")
-							{
-								strReturn = dsQuanXian.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString();
-							}
-							else
-							{
-								strReturn = strReturn+","+dsQuanXian.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString();										
-							}
-						}
+						lngHangBiaoShi=System.Convert.ToInt64(tmpRow["HangBiaoShi"].ToString());
 					}
+					if((tmpRow["QuanXianBiaoShi"]!=System.DBNull.Value)&&(tmpRow["QuanXianBiaoShi"].ToString()!=""))
+					{
+						lngQuanXianBiaoShi=System.Convert.ToInt64(tmpRow["QuanXianBiaoShi"].ToString());
+					}
+					if((tmpRow["LeiBieBiaoShi"]!=System.DBNull.Value)&&(tmpRow["LeiBieBiaoShi"].ToString()!=""))
+					{
+						lngLeiBieBiaoShi=System.Convert.ToInt64(tmpRow["LeiBieBiaoShi"].ToString());
+					}
+					if((tmpRow["DuiXiangBiaoShi"]!=System.DBNull.Value)&&(tmpRow["DuiXiangBiaoShi"].ToString()!=""))
+					{
+						lngDuiXiangBiaoShi=System.Convert.ToInt64(tmpRow["DuiXiangBiaoShi"].ToString());
+					}
+					if((tmpRow["DuiXiangJieDianBiaoShi"]!=System.DBNull.Value)&&(tmpRow["DuiXiangJieDianBiaoShi"].ToString()!=""))
+					{
+						lngDuiXiangJieDianBiaoShi=System.Convert.ToInt64(tmpRow["DuiXiangJieDianBiaoShi"].ToString());
+					}
+					if((tmpRow["DuiXiangLeiXing"]!=System.DBNull.Value)&&(tmpRow["DuiXiangLeiXing"].ToString()!=""))
+					{
+						lngDuiXiangLeiXing=System.Convert.ToInt64(tmpRow["DuiXiangLeiXing"].ToString());
+					}
+					if((tmpRow["DuiXiangJiBie"]!=System.DBNull.Value)&&(tmpRow["DuiXiangJiBie"].ToString()!=""))
+					{
+						lngDuiXiangJiBie=System.Convert.ToInt64(tmpRow["DuiXiangJiBie"].ToString());
+					}
+					if((tmpRow["CiXu"]!=System.DBNull.Value)&&(tmpRow["CiXu"].ToString()!=""))
+					{
+						lngCiXu=System.Convert.ToInt64(tmpRow["CiXu"].ToString());
+					}
+					if((tmpRow["KaiShiRiQi"]!=System.DBNull.Value)&&(tmpRow["KaiShiRiQi"].ToString()!=""))
+					{
+						strKaiShiRiQi=tmpRow["KaiShiRiQi"].ToString();
+					}
+					if((tmpRow["JieShuRiQi"]!=System.DBNull.Value)&&(tmpRow["JieShuRiQi"].ToString()!=""))
+					{
+						strJieShuRiQi=tmpRow["JieShuRiQi"].ToString();
+					}
+					if((tmpRow["BanBenHao"]!=System.DBNull.Value)&&(tmpRow["BanBenHao"].ToString()!=""))
+					{
+						lngBanBenHao=System.Convert.ToInt64(tmpRow["BanBenHao"].ToString());
+					}
+					if((tmpRow["BeiYongZiFu"]!=System.DBNull.Value)&&(tmpRow["BeiYongZiFu"].ToString()!=""))
+					{
+						strBeiYongZiFu=tmpRow["BeiYongZiFu"].ToString();
+					}
+					if((tmpRow["BeiYongZi"]!=System.DBNull.Value)&&(tmpRow["BeiYongZi"].ToString()!=""))
+					{
+						lngBeiYongZi=System.Convert.ToInt64(tmpRow["BeiYongZi"].ToString());
+					}
+					if((tmpRow["ShiFouShengXiao"]!=System.DBNull.Value)&&(tmpRow["ShiFouShengXiao"].ToString()!=""))
+					{
+						lngShiFouShengXiao=System.Convert.ToInt64(tmpRow["ShiFouShengXiao"].ToString());
+					}
+					if((tmpRow["XiangGuanRenBiaoShi"]!=System.DBNull.Value)&&(tmpRow["XiangGuanRenBiaoShi"].ToString()!=""))
+					{
+						lngXiangGuanRenBiaoShi=System.Convert.ToInt64(tmpRow["XiangGuanRenBiaoShi"].ToString());
+					}
+					if((tmpRow["CaoZuoFangShi"]!=System.DBNull.Value)&&(tmpRow["CaoZuoFangShi"].ToString()!=""))
+					{
+						lngCaoZuoFangShi=System.Convert.ToInt64(tmpRow["CaoZuoFangShi"].ToString());
+					}
+					if((tmpRow["QianMingXinXi"]!=System.DBNull.Value)&&(tmpRow["QianMingXinXi"].ToString()!=""))
+					{
+						strQianMingXinXi=tmpRow["QianMingXinXi"].ToString();
+					}
+					tmpRow=null;
 				}
+				else
+				{
+					return "该行标识不存在！";
+				}
+				ds=null;
+				isNew=false;
+				return "";
 			}
-			catch
+			catch(Exception e)
 			{
-				strReturn="";
+				return e.Message.ToString();
 			}
-			return strReturn;
 		}
 
-        public static bool isYeWuKuGuanLiYuan(string asYeWuKuDaiMa, string asUserBiaoShi, string asUserJieDianJiBie)
-        {		
-            bool blopen = false;
+        /// <summary>
+        /// 打开数据集中的一行记录数据
+        /// </summary>
+        /// <param name="tmpRow">数据集行句柄</param>
+        /// <returns></returns>
+        public string OpenData(System.Data.DataRow tmpRow)
+        {
             try
             {
-                PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis objJiGouFenLei = new PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis();
-                string strJiChengBiaoShis = objJiGouFenLei.GetJiChengBiaoShis(asUserBiaoShi);	
-                string strYeWuKuDaiMa = asYeWuKuDaiMa == null ? "" : asYeWuKuDaiMa.Replace("'", "''");
-                string strSql = "Select Distinct G_QuanXian.QuanXianBiaoShi From G_QuanXian,G_YeWuKuQuanXian  Where G_QuanXian.DuiXiangBiaoShi  in ({1})  And G_QuanXian.DuiXiangJiBie >= {2}";
-                strSql += " And G_QuanXian.ShiFouShengXiao=1 and G_QuanXian.KaiShiRiQi <= '{3}' And G_QuanXian.JieShuRiQi >='{3}'";
-                strSql = strSql + " And G_QuanXian.QuanXianBiaoShi=G_YeWuKuQuanXian.QuanXianBiaoShi And YeWuKuDaiMa = '"+strYeWuKuDaiMa.Replace("{", "{{").Replace("}", "}}")+"' ";
-                strSql = string.Format(strSql,"G_QuanXian",JoinIds(strJiChengBiaoShis),JoinIds(asUserJieDianJiBie),DateTime.Now.ToString("yyyy-MM-dd"));
-                DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, "G_QuanXian","PRITATO_JALDADOR");
-                if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
+                if (tmpRow != null)
                 {
-                    blopen = true;
+                    if ((tmpRow["HangBiaoShi"] != System.DBNull.Value) && (tmpRow["HangBiaoShi"].ToString() != ""))
+                    {
+                        lngHangBiaoShi = System.Convert.ToInt64(tmpRow["HangBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["QuanXianBiaoShi"] != System.DBNull.Value) && (tmpRow["QuanXianBiaoShi"].ToString() != ""))
+                    {
+                        lngQuanXianBiaoShi = System.Convert.ToInt64(tmpRow["QuanXianBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["LeiBieBiaoShi"] != System.DBNull.Value) && (tmpRow["LeiBieBiaoShi"].ToString() != ""))
+                    {
+                        lngLeiBieBiaoShi = System.Convert.ToInt64(tmpRow["LeiBieBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["DuiXiangBiaoShi"] != System.DBNull.Value) && (tmpRow["DuiXiangBiaoShi"].ToString() != ""))
+                    {
+                        lngDuiXiangBiaoShi = System.Convert.ToInt64(tmpRow["DuiXiangBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["DuiXiangJieDianBiaoShi"] != System.DBNull.Value) && (tmpRow["DuiXiangJieDianBiaoShi"].ToString() != ""))
+                    {
+                        lngDuiXiangJieDianBiaoShi = System.Convert.ToInt64(tmpRow["DuiXiangJieDianBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["DuiXiangLeiXing"] != System.DBNull.Value) && (tmpRow["DuiXiangLeiXing"].ToString() != ""))
+                    {
+                        lngDuiXiangLeiXing = System.Convert.ToInt64(tmpRow["DuiXiangLeiXing"].ToString());
+                    }
+                    if ((tmpRow["DuiXiangJiBie"] != System.DBNull.Value) && (tmpRow["DuiXiangJiBie"].ToString() != ""))
+                    {
+                        lngDuiXiangJiBie = System.Convert.ToInt64(tmpRow["DuiXiangJiBie"].ToString());
+                    }
+                    if ((tmpRow["CiXu"] != System.DBNull.Value) && (tmpRow["CiXu"].ToString() != ""))
+                    {
+                        lngCiXu = System.Convert.ToInt64(tmpRow["CiXu"].ToString());
+                    }
+                    if ((tmpRow["KaiShiRiQi"] != System.DBNull.Value) && (tmpRow["KaiShiRiQi"].ToString() != ""))
+                    {
+                        strKaiShiRiQi = tmpRow["KaiShiRiQi"].ToString();
+                    }
+                    if ((tmpRow["JieShuRiQi"] != System.DBNull.Value) && (tmpRow["JieShuRiQi"].ToString() != ""))
+                    {
+                        strJieShuRiQi = tmpRow["JieShuRiQi"].ToString();
+                    }
+                    if ((tmpRow["BanBenHao"] != System.DBNull.Value) && (tmpRow["BanBenHao"].ToString() != ""))
+                    {
+                        lngBanBenHao = System.Convert.ToInt64(tmpRow["BanBenHao"].ToString());
+                    }
+                    if ((tmpRow["BeiYongZiFu"] != System.DBNull.Value) && (tmpRow["BeiYongZiFu"].ToString() != ""))
+                    {
+                        strBeiYongZiFu = tmpRow["BeiYongZiFu"].ToString();
+                    }
+                    if ((tmpRow["BeiYongZi"] != System.DBNull.Value) && (tmpRow["BeiYongZi"].ToString() != ""))
+                    {
+                        lngBeiYongZi = System.Convert.ToInt64(tmpRow["BeiYongZi"].ToString());
+                    }
+                    if ((tmpRow["ShiFouShengXiao"] != System.DBNull.Value) && (tmpRow["ShiFouShengXiao"].ToString() != ""))
+                    {
+                        lngShiFouShengXiao = System.Convert.ToInt64(tmpRow["ShiFouShengXiao"].ToString());
+                    }
+                    if ((tmpRow["XiangGuanRenBiaoShi"] != System.DBNull.Value) && (tmpRow["XiangGuanRenBiaoShi"].ToString() != ""))
+                    {
+                        lngXiangGuanRenBiaoShi = System.Convert.ToInt64(tmpRow["XiangGuanRenBiaoShi"].ToString());
+                    }
+                    if ((tmpRow["CaoZuoFangShi"] != System.DBNull.Value) && (tmpRow["CaoZuoFangShi"].ToString() != ""))
+                    {
+                        lngCaoZuoFangShi = System.Convert.ToInt64(tmpRow["CaoZuoFangShi"].ToString());
+                    }
+                    if ((tmpRow["QianMingXinXi"] != System.DBNull.Value) && (tmpRow["QianMingXinXi"].ToString() != ""))
+                    {
+                        strQianMingXinXi = tmpRow["QianMingXinXi"].ToString();
+                    }
                 }
+                isNew = false;
+                return "";
             }
-            catch
+            catch (Exception e)
             {
-                blopen = false;
+                return e.Message.ToString();
             }
-            return blopen;
         }
 
-		/// <summary>
-		/// 根据用户的所有权限来判断用户是否拥有某模块的权限
-		/// </summary>
-		/// <param name="asUserBiaoShi">当前人员的标识</param>
-		/// <param name="asJieDianJiBie">当前人员的结点级别</param>
-		/// <param name="aryRightsID">返回的模块权限标识串</param>
-		/// <returns></returns>
-		public bool HasWhatModuleRights(string asUserBiaoShi,string asJieDianJiBie, ref string aryRightsID)
-		{
-			bool blopen = false;
-			if(strJiChengBiaoShis=="")
-			{
-				PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis objJiGouFenLei = new PRITATO.JALDADOR.Manager.RenYuanGuanLi.CJiGouFenLeis();
-				strJiChengBiaoShis = objJiGouFenLei.GetJiChengBiaoShis(asUserBiaoShi);			
-			}
-			string strJiCheng;
-			string strJieDianJiBie;
-			string strUserBiaoShi;
-			if(!TryJoinIds(strJiChengBiaoShis, out strJiCheng) || !TryJoinIds(asJieDianJiBie, out strJieDianJiBie) || !TryJoinIds(asUserBiaoShi, out strUserBiaoShi))
-				return blopen;
-			string strSQL="SELECT qx.QuanXianBiaoShi,qxfl.MingCheng, qxfl.XinXiKuoZhan AS ModuleRight "+
-				" FROM G_QuanXian qx,G_QuanXianFenLei qxfl WHERE (qx.QuanXianBiaoShi = qxfl.BiaoShi) "+
-				" AND ((DuiXiangBiaoShi IN ("+strJiCheng+") " +
-				" AND DuiXiangJiBie >= "+strJieDianJiBie+" ) OR (DuiXiangBiaoShi = "+strUserBiaoShi+"))" +
-				" AND ( qx.QuanXianBiaoShi IN (SELECT BiaoShi FROM G_QuanXianFenLei " +
-				" WHERE  YiJiFenLeiBiaoShi IS NOT NULL And YiJiFenLeiBiaoShi<>-1 AND ErJiFenLeiBiaoShi = -1 " +
-				" AND JiLuLeiXing = 0))";
-			strSQL += " AND qx.ShiFouShengXiao=1";
-
-			CDBBase DB = new CDBBase(strCurFuWuQiBiaoShi);
-			try
-			{
-				DB.DataAccessManage.Open();
-				DataSet ds = DB.DataAccessManage.ExecuteDataset(strSQL,"G_QuanXian");
-				if((ds!=null)&&(ds.Tables[0].Rows.Count>0))
-				{
-					blopen = true;
-					int row = ds.Tables[0].Rows.Count;
-					for(int i =0; i<ds.Tables[0].Rows.Count; i++)
-					{
-						if(aryRightsID != "")
-							aryRightsID = aryRightsID +",";
-						if(ds.Tables[0].Rows[i]["ModuleRight"].ToString() == "")
-						{
-							aryRightsID = aryRightsID + ds.Tables[0].Rows[i]["QuanXianBiaoShi"].ToString();
-							continue;
-						}
-						
-						aryRightsID = aryRightsID + ds.Tables[0].Rows[i]["ModuleRight"].ToString();
-					}
-
-					ds = null;
-				}
-			}
-			catch
-			{
-				blopen = false;
-			}
-			finally
-			{
-				DB.DataAccessManage.Close();
-				DB.Clear();                  //释放实例对象资源占用。
-				DB = null;
-			}
-			return blopen;
-		}
-
-		/// <summary>
-		/// 审批权限申请表
-		/// </summary>
-		/// <param name="asHangBiaoShis">行标识</param>
-		/// <param name="asIsSelf">是否自定义表信息（0.否 1.是）</param>
-		/// <param name="asType">审批类型（1.授予批准2.授予否决 3.撤销批准4.撤销否决）</param>
-		/// <param name="asUserBiaoShi">操作用户的标识串</param>
-		/// <returns></returns>
-		public string AuditRights(string asHangBiaoShis,string asIsSelf,string asType,string asUserBiaoShi)
-		{			
-			CDBBase DB = new CDBBase(strCurFuWuQiBiaoShi);
-			string strError= "";
-			string strUpdateFlag = "";
-			try
-			{
-				string strHangBiaoShis;
-				if(asHangBiaoShis=="" || !TryJoinIds(asHangBiaoShis, out strHangBiaoShis))
-					return "传入的不是有效的行标识标识串！";
-				DB.DataAccessManage.Open();
-				if(asIsSelf=="0")
-				{
-					if(asType == "1" || asType == "2")//申请的时候只要修改状态就可以了
-					{
-						strUpdateFlag = "update G_QuanXian set XiangGuanRenBiaoShi=null,CaoZuoFangShi=0, ShiFouShengXiao=1 ";
-						strUpdateFlag = strUpdateFlag + "where HangBiaoShi in ("+strHangBiaoShis+")";
-					}
-					else if(asType == "3" || asType =="4")//删除的时候是要删掉当前表的记录
-					{
-						strUpdateFlag = "delete G_QuanXian where HangBiaoShi in ("+strHangBiaoShis+")";
-					}
-				}
-				else if(asIsSelf == "1")
-				{
-					if(asType == "1" || asType == "2")//申请的时候需要删掉自定义表的
-					{
-						strUpdateFlag = "delete G_QuanXian where HangBiaoShi in ("+strHangBiaoShis+")";
-					}
-					else if(asType == "3" || asType =="4")//删除的时候需要修改状态
-					{
-						strUpdateFlag = "update G_QuanXian set XiangGuanRenBiaoShi=null,CaoZuoFangShi=0, ShiFouShengXiao=1 ";
-						strUpdateFlag = strUpdateFlag + "where HangBiaoShi in ("+strHangBiaoShis+")";
-					}
-				}
-				DB.DataAccessManage.ExecuteNonQuery(strUpdateFlag);
-				DB.DataAccessManage.Close();
-				DB.Clear();                  //释放实例对象资源占用。
-				DB = null;
-			}
-			catch(Exception ex)
-			{
-				DB.DataAccessManage.RollBackTransaction();
-				DB.DataAccessManage.Close();
-				DB.Clear();                  //释放实例对象资源占用。
-				DB = null;
-				strError = ex.Message;
-			}
-			return strError;
-		}
-
-		/// <summary>
-		/// 将逗号分隔的标识串规整为整数列表
-		/// </summary>
-		private static bool TryJoinIds(string asBiaoShis, out string asResult)
-		{
-			asResult = "";
-			if(asBiaoShis == null)
-				return false;
-			string[] parts = asBiaoShis.Split(',');
-			for(int i=0;i<parts.Length;i++)
-			{
-				long lId;
-				if(!long.TryParse(parts[i].Trim(), out lId))
-					return false;
-				parts[i] = lId.ToString();
-			}
-			asResult = string.Join(",", parts);
-			return true;
-		}
-
-		/// <summary>
-		/// 将逗号分隔的标识串规整为整数列表，格式不正确时抛出异常
-		/// </summary>
-		private static string JoinIds(string asBiaoShis)
-		{
-			string strResult;
-			if(!TryJoinIds(asBiaoShis, out strResult))
-				throw new FormatException(asBiaoShis);
-			return strResult;
-		}
-
-        #endregion
-
-        #region 获取权限名称
         /// <summary>
-        /// 获取权限名称
+        /// 转义sql字符串中的单引号
         /// </summary>
-        public static string GetQuanXianMingCheng(string asQuanXianBiaoShi,string asFuWuQiBiaoShi)
-        {		
-            string strReturn="";
-            string strQuanXianBiaoShi;
-            if(!TryJoinIds(asQuanXianBiaoShi, out strQuanXianBiaoShi))
-                return strReturn;
-            string strSql = "Select MingCheng From G_QuanXianFenLei Where BiaoShi =" + strQuanXianBiaoShi;		
-            DataSet dsQuanXian = CDBBase.ExecuteDataSet(strSql, "G_QuanXianFenLei",asFuWuQiBiaoShi);
-            if((dsQuanXian!=null)&&(dsQuanXian.Tables[0].Rows.Count>0))
-            {
-                strReturn = dsQuanXian.Tables[0].Rows[0]["MingCheng"].ToString();
-            }
-            return strReturn;
+        /// <param name="asValue">字符串</param>
+        /// <returns>转义后的字符串</returns>
+        private static string SqlText(string asValue)
+        {
+            if (asValue == null)
+                return asValue;
+            return asValue.Replace("'", "''");
         }
-            #endregion
 
-            #region 权限比较
-
-            #region 判断人员是否具有系统管理权限
-            /// <summary>
-            /// 判断是否具有系统管理权限
-            /// </summary>
-            /// <param name="htQuanXian"></param>
-            /// <returns></returns>
-            public static bool isXiTongGuanLiQuan(Hashtable htQuanXian)
+        /// <summary>
+        /// 生成插入数据库记录的sql语句
+        /// </summary>
+        /// <returns>sql语句</returns>
+		public virtual string  InsertSQL()
+		{
+			string strFields;
+			string valueStr;
+			string tmpStr;
+            if (lngHangBiaoShi == -1)
             {
-                string strReturn="";
-                if(htQuanXian==null)
-                    return false;
-                CQuanXianFenLeis QingQiu = new CQuanXianFenLeis("PRITATO_JALDADOR");
-                strReturn = QingQiu.GetQuanXianBiaoShis(XiTongGuanLiQuan);
-                if(strReturn !="" )
-                {
-                    string[] values = strReturn.Split(',');
-                    for(int i=0;i<values.Length;i++)
-                    {
-                        if(htQuanXian.ContainsValue(values[i].ToString()))
-                        {
-                            return true;
-                        }
-                    }
-                }
-                return false;
+                CDBBase objDBBase = new CDBBase(strCurFuWuQiBiaoShi);
+                lngHangBiaoShi = objDBBase.GetMaxHangBiaoShi("G_QuanXian");
+                objDBBase.DataAccessManage.Close();
+                objDBBase.Clear();
+                objDBBase = null;
             }
-            #endregion
+			strFields=""; valueStr=""; tmpStr="";
+			if((lngHangBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "HangBiaoShi";
+			    valueStr=valueStr+tmpStr+lngHangBiaoShi;
+				tmpStr=",";
+			}
+			if((lngQuanXianBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "QuanXianBiaoShi";
+				valueStr=valueStr+tmpStr+lngQuanXianBiaoShi;
+				tmpStr=",";
+			}
+			if((lngLeiBieBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "LeiBieBiaoShi";
+				valueStr=valueStr+tmpStr+lngLeiBieBiaoShi;
+				tmpStr=",";
+			}
+			if((lngDuiXiangBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "DuiXiangBiaoShi";
+				valueStr=valueStr+tmpStr+lngDuiXiangBiaoShi;
+				tmpStr=",";
+			}
+			if((lngDuiXiangJieDianBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "DuiXiangJieDianBiaoShi";
+				valueStr=valueStr+tmpStr+lngDuiXiangJieDianBiaoShi;
+				tmpStr=",";
+			}
+			if((lngDuiXiangLeiXing!=-1))
+			{
+                strFields = strFields + tmpStr + "DuiXiangLeiXing";
+				valueStr=valueStr+tmpStr+lngDuiXiangLeiXing;
+				tmpStr=",";
+			}
+			if((lngDuiXiangJiBie!=-1))
+			{
+                strFields = strFields + tmpStr + "DuiXiangJiBie";
+				valueStr=valueStr+tmpStr+lngDuiXiangJiBie;
+				tmpStr=",";
+			}
+			if((lngCiXu!=-1))
+			{
+                strFields = strFields + tmpStr + "CiXu";
+				valueStr=valueStr+tmpStr+lngCiXu;
+				tmpStr=",";
+			}
+			if((strKaiShiRiQi!=""))
+			{
+                strFields = strFields + tmpStr + "KaiShiRiQi";
+				valueStr=valueStr+tmpStr+"'"+SqlText(strKaiShiRiQi)+"'";
+				tmpStr=",";
+			}
+			if((strJieShuRiQi!=""))
+			{
+                strFields = strFields + tmpStr + "JieShuRiQi";
+				valueStr=valueStr+tmpStr+"'"+SqlText(strJieShuRiQi)+"'";
+				tmpStr=",";
+			}
+			if((lngBanBenHao!=-1))
+			{
+                strFields = strFields + tmpStr + "BanBenHao";
+				valueStr=valueStr+tmpStr+lngBanBenHao;
+				tmpStr=",";
+			}
+			if((strBeiYongZiFu!=""))
+			{
+                strFields = strFields + tmpStr + "BeiYongZiFu";
+				valueStr=valueStr+tmpStr+"'"+SqlText(strBeiYongZiFu)+"'";
+				tmpStr=",";
+			}
+			if((lngBeiYongZi!=-1))
+			{
+                strFields = strFields + tmpStr + "BeiYongZi";
+				valueStr=valueStr+tmpStr+lngBeiYongZi;
+				tmpStr=",";
+			}
+			if((lngShiFouShengXiao!=-1))
+			{
+                strFields = strFields + tmpStr + "ShiFouShengXiao";
+				valueStr=valueStr+tmpStr+lngShiFouShengXiao;
+				tmpStr=",";
+			}
+			if((lngXiangGuanRenBiaoShi!=-1))
+			{
+                strFields = strFields + tmpStr + "XiangGuanRenBiaoShi";
+				valueStr=valueStr+tmpStr+lngXiangGuanRenBiaoShi;
+				tmpStr=",";
+			}
+			if((lngCaoZuoFangShi!=-1))
+			{
+                strFields = strFields + tmpStr + "CaoZuoFangShi";
+				valueStr=valueStr+tmpStr+lngCaoZuoFangShi;
+				tmpStr=",";
+			}
+			if((strQianMingXinXi!=""))
+			{
+                strFields = strFields + tmpStr + "QianMingXinXi";
+				valueStr=valueStr+tmpStr+"'"+SqlText(strQianMingXinXi)+"'";
+				tmpStr=",";
+			}
+			strFields=" Insert into G_QuanXian ("+strFields+")";
+			strFields=strFields+" values("+valueStr+")";
+			return strFields;
+		}
 
-            #region 判断人员是否具有用户管理权限
-            /// <summary>
-            /// 判断是否具有用户管理权限
-            /// </summary>
-            /// <param name="htQuanXian"></param>
-            /// <returns></returns>
-            public static bool isYongHuGuanLiQuan(Hashtable htQuanXian)
-            {
-                string strReturn="";
-                if(htQuanXian==null)
-                    return false;
-                CQuanXianFenLeis QingQiu = new CQuanXianFenLeis("PRITATO_JALDADOR");
-                strReturn = QingQiu.GetQuanXianBiaoShis(YongHuGuanLiQuan);
-                if(strReturn !="" )
-                {
-                    string[] values = strReturn.Split(',');
-                    for(int i=0;i<values.Length;i++)
-                    {
-                        if(htQuanXian.ContainsValue(values[i].ToString()))
-                        {
-                            return true;
-                        }
-                    }
-                }
-                return false;
-            }
-            #endregion
+        /// <summary>
+        /// 生成更新数据库记录的sql语句
+        /// </summary>
+        /// <returns>sql语句</returns>
+        public virtual string UpdateSQL()
+		{
+			string strSQL;
+			string tmpStr;
+			tmpStr="";
+			strSQL=" update G_QuanXian set ";
+            strSQL = strSQL + tmpStr + "HangBiaoShi";
+			strSQL=strSQL+"="+lngHangBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "QuanXianBiaoShi";
+			strSQL=strSQL+"="+lngQuanXianBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "LeiBieBiaoShi";
+			strSQL=strSQL+"="+lngLeiBieBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "DuiXiangBiaoShi";
+			strSQL=strSQL+"="+lngDuiXiangBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "DuiXiangJieDianBiaoShi";
+			strSQL=strSQL+"="+lngDuiXiangJieDianBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "DuiXiangLeiXing";
+			strSQL=strSQL+"="+lngDuiXiangLeiXing;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "DuiXiangJiBie";
+			strSQL=strSQL+"="+lngDuiXiangJiBie;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "CiXu";
+			strSQL=strSQL+"="+lngCiXu;
+			tmpStr=",";
+			if(strKaiShiRiQi!="")
+			{
+				strSQL=strSQL+tmpStr+"KaiShiRiQi";
+				strSQL=strSQL+"='"+SqlText(strKaiShiRiQi)+"'";
+				tmpStr=",";
+			}
+			else
+			{
+				strSQL=strSQL+tmpStr+"KaiShiRiQi";
+				strSQL=strSQL+"=null";
+				tmpStr=",";
+			}
+			if(strJieShuRiQi!="")
+			{
+				strSQL=strSQL+tmpStr+"JieShuRiQi";
+				strSQL=strSQL+"='"+SqlText(strJieShuRiQi)+"'";
+				tmpStr=",";
+			}
+			else
+			{
+				strSQL=strSQL+tmpStr+"JieShuRiQi";
+				strSQL=strSQL+"=null";
+				tmpStr=",";
+			}
+            strSQL = strSQL + tmpStr + "BanBenHao";
+			strSQL=strSQL+"="+lngBanBenHao;
+			tmpStr=",";
+			if(strBeiYongZiFu!="")
+			{
+				strSQL=strSQL+tmpStr+"BeiYongZiFu";
+				strSQL=strSQL+"='"+SqlText(strBeiYongZiFu)+"'";
+				tmpStr=",";
+			}
+			else
+			{
+				strSQL=strSQL+tmpStr+"BeiYongZiFu";
+				strSQL=strSQL+"=null";
+				tmpStr=",";
+			}
+            strSQL = strSQL + tmpStr + "BeiYongZi";
+			strSQL=strSQL+"="+lngBeiYongZi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "ShiFouShengXiao";
+			strSQL=strSQL+"="+lngShiFouShengXiao;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "XiangGuanRenBiaoShi";
+			strSQL=strSQL+"="+lngXiangGuanRenBiaoShi;
+			tmpStr=",";
+            strSQL = strSQL + tmpStr + "CaoZuoFangShi";
+			strSQL=strSQL+"="+lngCaoZuoFangShi;
+			tmpStr=",";
+			if(strQianMingXinXi!="")
+			{
+				strSQL=strSQL+tmpStr+"QianMingXinXi";
+				strSQL=strSQL+"='"+SqlText(strQianMingXinXi)+"'";
+				tmpStr=",";
+			}
+			else
+			{
+				strSQL=strSQL+tmpStr+"QianMingXinXi";
+				strSQL=strSQL+"=null";
+				tmpStr=",";
+			}
+			strSQL=strSQL+" where HangBiaoShi="+lngHangBiaoShi;
+			return strSQL;
+		}
 
-            #region 判断人员是否具有定密管理权限
-            /// <summary>
-            /// 判断是否具有定密管理权限
-            /// </summary>
-            /// <param name="htQuanXian"></param>
-            /// <returns></returns>
-            public static bool isDingMiGuanLiQuan(Hashtable htQuanXian)
-            {
-                string strReturn="";
-                if(htQuanXian==null)
-                    return false;
-                CQuanXianFenLeis QingQiu = new CQuanXianFenLeis("PRITATO_JALDADOR");
-                strReturn = QingQiu.GetQuanXianBiaoShis(DingMiGuanLiQuan);
-                if(strReturn !="" )
-                {
-                    string[] values = strReturn.Split(',');
-                    for(int i=0;i<values.Length;i++)
-                    {
-                        if(htQuanXian.ContainsValue(values[i].ToString()))
-                        {
-                            return true;
-                        }
-                    }
-                }
-                return false;
-            }
-            #endregion
-
-            #region 判断人员是否具有安全检查权限
-
-            /// <summary>
-            /// 判断是否具有安全检查权限
-            /// </summary>
-            /// <param name="htQuanXian"></param>
-            /// <returns></returns>
-            public static bool isAnQuanJianChaGuanLiQuan(Hashtable htQuanXian)
-            {
-                string strReturn="";
-                if(htQuanXian==null)
-                    return false;
-                CQuanXianFenLeis QingQiu = new CQuanXianFenLeis("PRITATO_JALDADOR");
-                strReturn = QingQiu.GetQuanXianBiaoShis(AnQuanJianChaGuanLiQuan);
-                if(strReturn !="" )
-                {
-                    string[] values = strReturn.Split(',');
-                    for(int i=0;i<values.Length;i++)
-                    {
-                        if(htQuanXian.ContainsValue(values[i].ToString()))
-                        {
-                            return true;
-                        }
-                    }
-                }
-                return false;
-            }
-            #endregion	
+        /// <summary>
+        /// 保存数据库记录
+        /// </summary>
+        /// <returns>错误信息</returns>
+		public string SaveData()
+		{
+			string strTempOut;
+			try
+			{
+				DataSet ds=null;
+				string strsql="";
+				if(isNew==true)
+				{
+					strsql="SELECT HangBiaoShi,QuanXianBiaoShi,LeiBieBiaoShi,DuiXiangBiaoShi,DuiXiangJieDianBiaoShi,";
+					strsql=strsql+"DuiXiangLeiXing,DuiXiangJiBie,CiXu,KaiShiRiQi,JieShuRiQi,BanBenHao,BeiYongZiFu,BeiYongZi,";
+					strsql=strsql+"ShiFouShengXiao,XiangGuanRenBiaoShi,CaoZuoFangShi,QianMingXinXi";
+					strsql=strsql+" FROM G_QuanXian";
+					strsql=strsql+" WHERE 1=2 ";
+				}
+				else
+				{
+					strsql="SELECT HangBiaoShi,QuanXianBiaoShi,LeiBieBiaoShi,DuiXiangBiaoShi,DuiXiangJieDianBiaoShi,";
+					strsql=strsql+"DuiXiangLeiXing,DuiXiangJiBie,CiXu,KaiShiRiQi,JieShuRiQi,BanBenHao,BeiYongZiFu,BeiYongZi,";
+					strsql=strsql+"ShiFouShengXiao,XiangGuanRenBiaoShi,CaoZuoFangShi,QianMingXinXi";
+					strsql=strsql+" FROM G_QuanXian";
+					strsql=strsql+" WHERE HangBiaoShi="+lngHangBiaoShi.ToString();
+				}
+				CDBBase  ObjDBBase=new CDBBase(strCurFuWuQiBiaoShi);
+				ObjDBBase.DataAccessManage.Open();
+				ds=ObjDBBase.DataAccessManage.ExecuteDataset(strsql,"G_QuanXian");
+				DataRow TmpRow=null;
+				if(ds.Tables[0].Rows.Count<1)
+				{
+					lngHangBiaoShi=ObjDBBase.GetMaxHangBiaoShi("G_QuanXian");
+					TmpRow=ds.Tables[0].NewRow();
+				}
+				else
+				{
+					TmpRow=ds.Tables[0].Rows[0];
+				}
+				TmpRow["HangBiaoShi"]=(Object)(lngHangBiaoShi.ToString());
+				TmpRow["QuanXianBiaoShi"]=(Object)(lngQuanXianBiaoShi.ToString());
+				TmpRow["LeiBieBiaoShi"]=(Object)(lngLeiBieBiaoShi.ToString());
+				TmpRow["DuiXiangBiaoShi"]=(Object)(lngDuiXiangBiaoShi.ToString());
+				TmpRow["DuiXiangJieDianBiaoShi"]=(Object)(lngDuiXiangJieDianBiaoShi.ToString());
+				TmpRow["DuiXiangLeiXing"]=(Object)(lngDuiXiangLeiXing.ToString());
+				TmpRow["DuiXiangJiBie"]=(Object)(lngDuiXiangJiBie.ToString());
+				TmpRow["CiXu"]=(Object)(lngCiXu.ToString());
+				TmpRow["KaiShiRiQi"]=(Object)(strKaiShiRiQi.ToString());
+				TmpRow["JieShuRiQi"]=(Object)(strJieShuRiQi.ToString());
+				TmpRow["BanBenHao"]=(Object)(lngBanBenHao.ToString());
+				TmpRow["BeiYongZiFu"]=(Object)(strBeiYongZiFu.ToString());
+				TmpRow["BeiYongZi"]=(Object)(lngBeiYongZi.ToString());
+				TmpRow["ShiFouShengXiao"]=(Object)(lngShiFouShengXiao.ToString());
+				TmpRow["XiangGuanRenBiaoShi"]=(Object)(lngXiangGuanRenBiaoShi.ToString());
+				TmpRow["CaoZuoFangShi"]=(Object)(lngCaoZuoFangShi.ToString());
+				TmpRow["QianMingXinXi"]=(Object)(strQianMingXinXi.ToString());
+				if(TmpRow.RowState==DataRowState.Detached)
+				{
+					ds.Tables[0].Rows.Add(TmpRow);
+				}
+				ObjDBBase.DataAccessManage.UpdateDataSet((DataSet)ds,(ds.Tables[0].TableName).ToString(),(ds.Tables[0].TableName).ToString());
+				isNew = false;
+				ObjDBBase.DataAccessManage.Close();
+				ObjDBBase.Clear();
+				ObjDBBase=null;
+				strTempOut="";
+				return strTempOut;
+			}
+			catch(Exception e)
+			{
+				return e.Message.ToString();
+			}
+		}
 		
-            #endregion		
+		/// <summary>
+		///删除
+		/// </summary>
+        /// <param name="asHangBiaoShi">行标识</param>
+		public string DeleteData(string asHangBiaoShi)
+		{
+
+            CDBBase objDBBase = new CDBBase(strCurFuWuQiBiaoShi);
+			try
+			{
+				string strSql="";
+				if(asHangBiaoShi=="")
+					return "传入的不是有效的权限标识串！";
+				long lngTemp;
+				if(!long.TryParse(asHangBiaoShi,out lngTemp))
+					return "传入的不是有效的权限标识串！";
+				objDBBase.DataAccessManage.Open();
+				objDBBase.DataAccessManage.BeginTransaction();
+				strSql="DELETE FROM G_QuanXian ";
+				strSql=strSql+" WHERE HangBiaoShi ="+asHangBiaoShi;
+				objDBBase.DataAccessManage.ExecuteNonQuery(strSql);
+				objDBBase.DataAccessManage.CommitTransaction();
+				objDBBase.DataAccessManage.Close();
+				objDBBase.Clear();
+				objDBBase=null;
+				return "";
+			}
+			catch(Exception e)
+			{
+				objDBBase.DataAccessManage.RollBackTransaction();
+				objDBBase.DataAccessManage.Close();
+				objDBBase.Clear();
+				objDBBase=null;
+				return e.Message;
+			}
+		}
+		
+		/// <summary>
+		///删除
+		/// </summary>
+        /// <param name="HangBiaoShis">行标识</param>
+        public string DeleteDatas(string HangBiaoShis)
+        {
+            CDBBase objDBBase = new CDBBase(strCurFuWuQiBiaoShi);
+			try
+			{
+				string strSql="";
+				if(HangBiaoShis=="")
+					return "传入的不是有效的权限标识串！";
+				if(HangBiaoShis!=null)
+				{
+					long lngTemp;
+					foreach(string strPart in HangBiaoShis.Split(','))
+					{
+						if(!long.TryParse(strPart,out lngTemp))
+							return "传入的不是有效的权限标识串！";
+					}
+				}
+				objDBBase.DataAccessManage.Open();
+				objDBBase.DataAccessManage.BeginTransaction();
+				strSql="DELETE FROM G_QuanXian ";
+				strSql=strSql+" WHERE HangBiaoShi in ("+HangBiaoShis.ToString()+")";
+				objDBBase.DataAccessManage.ExecuteNonQuery(strSql);
+				objDBBase.DataAccessManage.CommitTransaction();
+				objDBBase.DataAccessManage.Close();
+				objDBBase.Clear();
+				objDBBase=null;
+				return "";
+			}
+			catch(Exception e)
+			{
+				objDBBase.DataAccessManage.RollBackTransaction();
+				objDBBase.DataAccessManage.Close();
+				objDBBase.Clear();
+				objDBBase=null;
+				return e.Message;
+			}
+		}
+
 	}
 }
