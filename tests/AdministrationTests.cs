@@ -4,7 +4,7 @@ using PRITATO.JALDADOR.Manager.QuanXianGuanLi;
 using PRITATO.JALDADOR.Manager.XiTongGuanLi;
 using Xunit;
 
-// J12-J14, J21, J22: system administrators, permission categories and grants, secrecy levels, system switches.
+// System administrators, permission categories and grants, secrecy levels, system switches.
 public class AdministrationTests {
 	internal static CQuanXianFenLei FenLei (string mingCheng, long pare = -1, long jiLuLeiXing = 0) {
 		CQuanXianFenLei fenLei = new CQuanXianFenLei (Db.S);

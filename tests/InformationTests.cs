@@ -5,7 +5,7 @@ using PRITATO.JALDADOR.Manager.RenYuanGuanLi;
 using PRITATO.JALDADOR.Manager.XinXiGuanLi;
 using Xunit;
 
-// J15-J20: business libraries and their permissions, home-page categories, system codes, subject words, styles, classification basis.
+// Business libraries and their permissions, home-page categories, system codes, subject words, styles, classification basis.
 public class InformationTests {
 	[Fact]
 	public void BusinessLibraryPermissionsAndItsAdministrator () {

@@ -15,19 +15,19 @@ public class JiGouFenLeiTests {
 
 	[Fact]
 	public void SavedNodesAreListedOpenedAndDeleted () {
-		CJiGouFenLei a = SaveNode ("J7甲"), b = SaveNode ("J7乙");
+		CJiGouFenLei a = SaveNode ("节点甲"), b = SaveNode ("节点乙");
 		CJiGouFenLei_Cols cols = new CJiGouFenLei_Cols ("PRITATO_JALDADOR");
-		Assert.Equal ("", cols.Init ("MingCheng like 'J7%'", "HangBiaoShi"));
+		Assert.Equal ("", cols.Init ("MingCheng like '节点%'", "HangBiaoShi"));
 		Assert.Equal (2, cols.Count);
-		Assert.Equal ("J7乙", cols.Item (b.HangBiaoShi.ToString ()).MingCheng);
+		Assert.Equal ("节点乙", cols.Item (b.HangBiaoShi.ToString ()).MingCheng);
 		Assert.Equal (7, cols.Item (0).KuangJiaBiaoShi);
 
 		CJiGouFenLei opened = new CJiGouFenLei ("PRITATO_JALDADOR");
 		Assert.Equal ("", opened.OpenData (a.HangBiaoShi));
-		Assert.Equal ("J7甲", opened.MingCheng);
+		Assert.Equal ("节点甲", opened.MingCheng);
 
 		Assert.Equal ("", opened.DeleteData (a.HangBiaoShi.ToString ()));
-		cols.Init ("MingCheng like 'J7%'", "");
+		cols.Init ("MingCheng like '节点%'", "");
 		Assert.Equal (1, cols.Count);
 		Assert.Null (cols.Item (a.HangBiaoShi.ToString ()));
 

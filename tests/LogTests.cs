@@ -1,7 +1,7 @@
 using PRITATO.JALDADOR.Manager.RiZhiGuanLi;
 using Xunit;
 
-// J23, J24: login log, operation log on the table its caller names, authorisation logs.
+// Login log, operation log on the table its caller names, authorisation logs.
 public class LogTests {
 	[Fact]
 	public void LoginLogIsSavedAndListed () {

@@ -2,7 +2,7 @@ using PRITATO.JALDADOR.Manager.RenYuanGuanLi;
 using PRITATO.JALDADOR.Manager.TreeCode;
 using Xunit;
 
-// J6-J11: organisation register, nodes, tree, frameworks, virtual groups, unit administrators.
+// Organisation register, nodes, tree, frameworks, virtual groups, unit administrators.
 public class OrganisationTests {
 	// A node: type 0 unit, 2 person; levels are the node ids of the units above it and itself, -1 below.
 	internal static CJiGouFenLei Node (long jiLuLeiXing, long jieDian, long biaoShi, string mingCheng, long yiJi, long erJi = -1, long kuangJia = -1) {

@@ -2,7 +2,7 @@ using System.Linq;
 using PRITATO.JALDADOR.Manager.RenYuanGuanLi;
 using Xunit;
 
-// J2-J5: accounts and passwords, person records, details and history, photos.
+// Accounts and passwords, person records, details and history, photos.
 public class PersonnelTests {
 	internal static CMiMa SaveMiMa (long biaoShi, string daiMa, string bieCheng, string jianCheng) {
 		CMiMa m = new CMiMa (Db.S);
