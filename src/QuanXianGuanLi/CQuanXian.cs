@@ -814,28 +814,28 @@ namespace PRITATO.JALDADOR.Manager.QuanXianGuanLi
 				{
 					TmpRow=ds.Tables[0].Rows[0];
 				}
-				TmpRow["HangBiaoShi"]=(Object)(lngHangBiaoShi.ToString());
-				TmpRow["QuanXianBiaoShi"]=(Object)(lngQuanXianBiaoShi.ToString());
-				TmpRow["LeiBieBiaoShi"]=(Object)(lngLeiBieBiaoShi.ToString());
-				TmpRow["DuiXiangBiaoShi"]=(Object)(lngDuiXiangBiaoShi.ToString());
-				TmpRow["DuiXiangJieDianBiaoShi"]=(Object)(lngDuiXiangJieDianBiaoShi.ToString());
-				TmpRow["DuiXiangLeiXing"]=(Object)(lngDuiXiangLeiXing.ToString());
-				TmpRow["DuiXiangJiBie"]=(Object)(lngDuiXiangJiBie.ToString());
-				TmpRow["CiXu"]=(Object)(lngCiXu.ToString());
-				TmpRow["KaiShiRiQi"]=(Object)(strKaiShiRiQi.ToString());
-				TmpRow["JieShuRiQi"]=(Object)(strJieShuRiQi.ToString());
-				TmpRow["BanBenHao"]=(Object)(lngBanBenHao.ToString());
-				TmpRow["BeiYongZiFu"]=(Object)(strBeiYongZiFu.ToString());
-				TmpRow["BeiYongZi"]=(Object)(lngBeiYongZi.ToString());
-				TmpRow["ShiFouShengXiao"]=(Object)(lngShiFouShengXiao.ToString());
-				TmpRow["XiangGuanRenBiaoShi"]=(Object)(lngXiangGuanRenBiaoShi.ToString());
-				TmpRow["CaoZuoFangShi"]=(Object)(lngCaoZuoFangShi.ToString());
-				TmpRow["QianMingXinXi"]=(Object)(strQianMingXinXi.ToString());
+				TmpRow["HangBiaoShi"]=lngHangBiaoShi.ToString();
+				TmpRow["QuanXianBiaoShi"]=lngQuanXianBiaoShi.ToString();
+				TmpRow["LeiBieBiaoShi"]=lngLeiBieBiaoShi.ToString();
+				TmpRow["DuiXiangBiaoShi"]=lngDuiXiangBiaoShi.ToString();
+				TmpRow["DuiXiangJieDianBiaoShi"]=lngDuiXiangJieDianBiaoShi.ToString();
+				TmpRow["DuiXiangLeiXing"]=lngDuiXiangLeiXing.ToString();
+				TmpRow["DuiXiangJiBie"]=lngDuiXiangJiBie.ToString();
+				TmpRow["CiXu"]=lngCiXu.ToString();
+				TmpRow["KaiShiRiQi"]=strKaiShiRiQi.ToString();
+				TmpRow["JieShuRiQi"]=strJieShuRiQi.ToString();
+				TmpRow["BanBenHao"]=lngBanBenHao.ToString();
+				TmpRow["BeiYongZiFu"]=strBeiYongZiFu.ToString();
+				TmpRow["BeiYongZi"]=lngBeiYongZi.ToString();
+				TmpRow["ShiFouShengXiao"]=lngShiFouShengXiao.ToString();
+				TmpRow["XiangGuanRenBiaoShi"]=lngXiangGuanRenBiaoShi.ToString();
+				TmpRow["CaoZuoFangShi"]=lngCaoZuoFangShi.ToString();
+				TmpRow["QianMingXinXi"]=strQianMingXinXi.ToString();
 				if(TmpRow.RowState==DataRowState.Detached)
 				{
 					ds.Tables[0].Rows.Add(TmpRow);
 				}
-				ObjDBBase.DataAccessManage.UpdateDataSet((DataSet)ds,(ds.Tables[0].TableName).ToString(),(ds.Tables[0].TableName).ToString());
+				ObjDBBase.DataAccessManage.UpdateDataSet(ds,ds.Tables[0].TableName,ds.Tables[0].TableName);
 				isNew = false;
 				ObjDBBase.DataAccessManage.Close();
 				ObjDBBase.Clear();

@@ -805,7 +805,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 {
                     dstCheck.Tables[0].Rows.Add(dr);
                 }
-                myDBObj.DataAccessManage.UpdateDataSet((DataSet)dstCheck, dstCheck.Tables[0].TableName, dstCheck.Tables[0].TableName);
+                myDBObj.DataAccessManage.UpdateDataSet(dstCheck, dstCheck.Tables[0].TableName, dstCheck.Tables[0].TableName);
                 isNew = false;
 
                 myDBObj.DataAccessManage.Close();

@@ -674,7 +674,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
 					tmpDataSet.Tables[0].Rows.Add(tmpRow);
 				}
 
-				tmpCDB.DataAccessManage.UpdateDataSet((DataSet)tmpDataSet,tmpDataSet.Tables[0].TableName, tmpDataSet.Tables[0].TableName);
+				tmpCDB.DataAccessManage.UpdateDataSet(tmpDataSet,tmpDataSet.Tables[0].TableName, tmpDataSet.Tables[0].TableName);
 				isNew = false;
 				tmpCDB.DataAccessManage.Close();
 				tmpCDB.Clear();

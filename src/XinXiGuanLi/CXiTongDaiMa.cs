@@ -1190,7 +1190,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 					della.Tables[0].Rows.Add( row );
 				}
 
-				cdb.DataAccessManage.UpdateDataSet( (System.Data.DataSet)della,della.Tables[0].TableName,della.Tables[0].TableName);
+				cdb.DataAccessManage.UpdateDataSet( della,della.Tables[0].TableName,della.Tables[0].TableName);
 				isNew=false;
 				cdb.DataAccessManage.Close();
 				cdb.Clear();

@@ -668,7 +668,7 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
                 }
 
                 //--- 写入数据库 ---
-                dbCur.DataAccessManage.UpdateDataSet((DataSet)dsSaveData, dsSaveData.Tables[0].TableName, dsSaveData.Tables[0].TableName);
+                dbCur.DataAccessManage.UpdateDataSet(dsSaveData, dsSaveData.Tables[0].TableName, dsSaveData.Tables[0].TableName);
                 isNew = false;
                 dbCur.DataAccessManage.Close();
                 dbCur.Clear();
