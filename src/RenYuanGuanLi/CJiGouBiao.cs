@@ -396,7 +396,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 					tmpRow=null;
 				}
-				if (ds==null || ds.Tables[0].Rows.Count<1){return "该标识不存在！";}
+				else{return "该标识不存在！";}
 				ds=null;
 				isNew = false;
 				return "";
@@ -566,7 +566,7 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
 
 					tmpRow=null;
 				}
-				if (ds==null || ds.Tables[0].Rows.Count<1){return "该行标识不存在！";}
+				else{return "该行标识不存在！";}
 				ds=null;
 				isNew = false;
 				return "";

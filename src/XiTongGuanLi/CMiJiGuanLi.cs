@@ -297,7 +297,7 @@ namespace PRITATO.JALDADOR.Manager.XiTongGuanLi
 
 
 				}
-				if (tmpDataSet == null || tmpDataSet.Tables[0].Rows.Count < 1)
+				else
 				{
 					return "该行标识不存在！";
 				}
