@@ -81,14 +81,15 @@ namespace PRITATO.JALDADOR.Manager.RenYuanGuanLi
                 if (asZuJieDianBiaoShi == "") return "传入的不是有效的节点标识串！";
                 lDB.DataAccessManage.Open();
                 lDB.DataAccessManage.BeginTransaction();
+                string lsZuJieDianBiaoShis = ToIdList(asZuJieDianBiaoShi);
 
                 //删除机构分类
-                lsSql = "DELETE DW_JiGouFenLei WHERE JieDianBiaoShi in (" + ToIdList(asZuJieDianBiaoShi) + ")";
+                lsSql = "DELETE DW_JiGouFenLei WHERE JieDianBiaoShi in (" + lsZuJieDianBiaoShis + ")";
                 lDB.DataAccessManage.ExecuteNonQuery(lsSql);
 
 
                 //删除关联
-                lsSql = "DELETE DW_XuNiZuGuanLian WHERE ZuJieDianBiaoShi in (" + ToIdList(asZuJieDianBiaoShi) + ")";
+                lsSql = "DELETE DW_XuNiZuGuanLian WHERE ZuJieDianBiaoShi in (" + lsZuJieDianBiaoShis + ")";
                 lDB.DataAccessManage.ExecuteNonQuery(lsSql);
                 lDB.DataAccessManage.CommitTransaction();
                 lDB.DataAccessManage.Close();

@@ -122,11 +122,11 @@ namespace PRITATO.JALDADOR.Manager.XinXiGuanLi
 
         public bool getMaxCiXu(string strlinkid, ref string strMaxCiXu)
         {
+            if (!IsId(strlinkid))
+                return false;
             string mySql = "";
             mySql = "select isnull(max(CiXu)+1,1) from ";
             mySql = mySql + "G_ZhuTiCi where GuanLianBiaoShi=" + strlinkid;
-            if (!IsId(strlinkid))
-                return false;
 
             try
             {
